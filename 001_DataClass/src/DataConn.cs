@@ -30,8 +30,7 @@ namespace DataClass
             if (!File.Exists(dbFileName))
             {
                 string dataSrc = Path.Combine(Application.StartupPath, "data.db");
-                // The target folder is not created here; if it is absent the copy throws and type
-                // initialization fails.
+                Directory.CreateDirectory(pp);
                 if (File.Exists(dataSrc)) System.IO.File.Copy(dataSrc, dbFileName);
             }
         }
