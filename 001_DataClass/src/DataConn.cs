@@ -256,6 +256,28 @@ namespace DataClass
         }
 
         /// <summary>
+        /// Runs the SQL with its parameters on a fresh connection: scalar gives the first value,
+        /// otherwise the count of rows changed; errors are logged and give null.
+        /// </summary>
+        public static Object ExecuteSql(string sql, SQLiteParameter[] parameters, bool scalar = false)
+        {
+            try
+            {
+                using (var conn = (SQLiteConnection)MyConn)
+                using (var comm = new SQLiteCommand(sql, conn))
+                {
+                    if (parameters != null) comm.Parameters.AddRange(parameters);
+                    return scalar ? comm.ExecuteScalar() : comm.ExecuteNonQuery();
+                }
+            }
+            catch (Exception E)
+            {
+                Console.WriteLine(E.ToString());
+            }
+            return null;
+        }
+
+        /// <summary>
         /// With a null connection, one is opened here and closed afterwards; a passed-in connection
         /// is left open.
         /// </summary>

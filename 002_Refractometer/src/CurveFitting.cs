@@ -56,7 +56,7 @@ public class CurveFitting
         return new PowerFitResult { A = a, B = b, RSquared = linearFitResult.RSquared };
     }
 
-    private static double CalculateRSquared(double[] x, double[] y, double intercept, double slope)
+    internal static double CalculateRSquared(double[] x, double[] y, double intercept, double slope)
     {
         double meanY = y.Average();
         double ssTotal = y.Sum(val => Math.Pow(val - meanY, 2));

@@ -155,6 +155,7 @@ new SQLiteParameter("@time",DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")),
 new SQLiteParameter("@template",measureParaMain.Temperature.ToString("F2")),
 new SQLiteParameter("@zheshelv", measureParaMain.RefractiveIndexOrConcentration),
 new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
+                helper.ExecuteNonQuery("insert into TestData(TestTime,Template,RefractiveIndex,Concentration) values(@time,@template,@zheshelv,@nongdu)", Parameters);
 
                 //将本次测量数据插入到表格中
                 list_TestData.Insert(0, new TestData
@@ -402,6 +403,7 @@ new SQLiteParameter("@time",DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")),
 new SQLiteParameter("@template",measureParaMain.Temperature.ToString("F2")),
 new SQLiteParameter("@zheshelv", measureParaMain.RefractiveIndexOrConcentration),
 new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
+                    helper.ExecuteNonQuery("insert into TestData(TestTime,Template,RefractiveIndex,Concentration) values(@time,@template,@zheshelv,@nongdu)", Parameters);
 
                     //将本次测量数据插入到表格中
                     list_TestData.Insert(0, new TestData
@@ -570,6 +572,7 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
             new SQLiteParameter("@template",measureParaMain.Temperature.ToString("F2")),
             new SQLiteParameter("@zheshelv", measureParaMain.RefractiveIndexOrConcentration),
             new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
+            helper.ExecuteNonQuery("insert into TestData(TestTime,Template,RefractiveIndex,Concentration) values(@time,@template,@zheshelv,@nongdu)", Parameters);
 
             //将本次测量数据插入到表格中
             list_TestData.Insert(0, new TestData

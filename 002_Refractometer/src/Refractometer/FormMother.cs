@@ -338,8 +338,12 @@ namespace Refractometer
                 else
                 {
                     ShowMessage(MultiLanguage.ToMultiLanguage("主动模式测量关闭失败，请重试"));
+                    return;
                 }
             }
+            // Confirmed and stopped above, so the window closes without asking again.
+            this.FormClosing -= this.FormMother_FormClosing;
+            this.Close();
         }
 
         private void btn_about_ItemClick(object sender, ItemClickEventArgs e)

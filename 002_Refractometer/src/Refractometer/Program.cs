@@ -1,7 +1,7 @@
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using log4net;
-using Refractometer.Xmls.GlobalSettings;
+using static Refractometer.Xmls.GlobalSettings;
 using System;
 using System.Threading;
 using System.Windows.Forms;

@@ -861,6 +861,15 @@ namespace DataTransfer.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to 原厂提供.
+        /// </summary>
+        public static string info_Yuanchang {
+            get {
+                return ResourceManager.GetString("info_Yuanchang", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string.
         /// </summary>
         public static string info_Ixlevan {
@@ -1572,7 +1581,7 @@ namespace DataTransfer.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to 确认删除 {0} 记录?.
+        ///   Looks up a localized string similar to 确认删除 %s 记录?.
         /// </summary>
         public static string txt_DeleteRecordName2 {
             get {

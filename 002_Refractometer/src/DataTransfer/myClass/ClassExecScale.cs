@@ -15,7 +15,7 @@ namespace DataTransfer.myClass
         /// Returns 超出下限 or 超出上限 before value is assigned, so value then keeps whatever the caller
         /// passed in.
         /// </summary>
-        public static retType execScaleInfo(double Temperature, double RefractiveIndex, ScaleInfo sc, ref double value)
+        public static retType execScaleInfo(double Temperature, double RefractiveIndex, DataClass.Model.ScaleInfo sc, ref double value)
         {
             retType ret = retType.正常;
 

@@ -209,8 +209,8 @@ namespace DataTransfer.myControl
                     string scalename="";
                     string scaleunitname="";
                     int scalepoint = 2;
-                    ScaleInfo selScale = null;
-                    foreach (ScaleInfo scale in Constant.ScaleInfos)
+                    WebReference.ScaleInfo selScale = null;
+                    foreach (WebReference.ScaleInfo scale in Constant.ScaleInfos)
                     {
                         if (scale.ID == dvdata.scaleId)
                         {

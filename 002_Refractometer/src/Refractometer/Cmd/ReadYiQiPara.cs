@@ -50,7 +50,7 @@ namespace Refractometer.Cmd
                 Enable_correction_points = buffer[22],
                 Concentration_measurements = BitConverter.ToSingle(buffer, 23),
                 Concentration_user_wants = BitConverter.ToSingle(buffer, 27),
-                OutPutType = buffer[30],
+                OutPutType = buffer[31],
             };
         }
 

@@ -65,7 +65,7 @@ namespace Refractometer.Cmd
             // instrument reads back.
             BitConverter.GetBytes(structYiQiPara.Concentration_measurements).CopyTo(buf, 23);
             BitConverter.GetBytes(structYiQiPara.Concentration_user_wants).CopyTo(buf, 27);
-            buf[30] = structYiQiPara.OutPutType;
+            buf[31] = structYiQiPara.OutPutType;
             // The marker must be set before the sum so the checksum covers the whole frame.
             buf[SendLength - 2] = 0xff;
             buf[SendLength - 1] = CmdHelper.Sum(buf);

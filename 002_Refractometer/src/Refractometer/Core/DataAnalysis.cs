@@ -77,7 +77,7 @@ namespace Refractometer.Core
 
             if (result != null)
             {
-                CoordinateSystemParameters.SetYAxisRange(chartControl, result.Value.minY, result.Value.maxY);
+                CoordinateSystemParameters.SetYAxisRange(chartControl, result.Value.MinY, result.Value.MaxY);
             }
         }
 

@@ -344,8 +344,7 @@ namespace Refractometer.GlobalClass
         /// <returns></returns>
         public async Task<string> ReadChipSN()
         {
-            // Returns null when not connected. Open calls this before IsConnected is set, so
-            // during Open it returns null and the chip serial number ends up empty.
+            // Returns null when not connected.
             if (!IsConnected) return null;
             var cmd = new ReadChipSN();
             var result = await serialPort.SendCmd<string>(cmd);
@@ -389,6 +388,7 @@ namespace Refractometer.GlobalClass
                         Info.SerialNumber = CmdHelper.Bytes2String(result.Item2.InstrumentSerial);
                         Info.SoftwareVersion = CmdHelper.Bytes2String(result.Item2.SoftwareVersion);
                         Info.HardwareVersion = CmdHelper.Bytes2String(result.Item2.HardwareVersion);
+                        IsConnected = true;
                         Info.InternalChipSerialNumber = await ReadChipSN() ?? "";
                     }
                     else

@@ -57,7 +57,7 @@ namespace Refractometer.Structs
         /// </summary>
         public float Concentration_user_wants;
         /// <summary>
-        /// Single byte written at offset 30 of the settings frame.
+        /// Single byte written at offset 31 of the settings frame, after the float at 27..30.
         /// </summary>
         public byte OutPutType;
     }

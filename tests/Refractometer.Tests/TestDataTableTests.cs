@@ -1,0 +1,38 @@
+using System.Data.SQLite;
+using System.Reflection;
+using DataClass;
+using Refractometer;
+using Refractometer.Structs;
+using Xunit;
+
+namespace Tests
+{
+    public class TestDataTableTests
+    {
+        // A reading pushed by the instrument (active mode) goes to the grid and into TestData.
+        [Fact]
+        public void PushedReadingIsStoredInTestData()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = new FormMain())
+                {
+                    var handle = form.Handle;
+                    var reading = new MeasureParaMain { RefractiveIndexOrConcentration = 1.3421f, Temperature = 23.17f, Concentration = 6.2941f };
+
+                    long before = Rows();
+                    typeof(FormMain).GetMethod("Refra_MeasurePara", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { reading });
+
+                    Assert.Equal(before + 1, Rows());
+                }
+            });
+        }
+
+        private static long Rows()
+        {
+            object count = DataConn.ExecuteSql("select count(*) from TestData where Template=@t and Concentration=@c and TestTime<>''",
+                new[] { new SQLiteParameter("@t", "23.17"), new SQLiteParameter("@c", "6.2941") }, true);
+            return System.Convert.ToInt64(count ?? 0);
+        }
+    }
+}
