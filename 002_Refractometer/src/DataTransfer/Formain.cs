@@ -18,7 +18,7 @@ namespace DataTransfer
         /// </summary>
         public bool bCanClick = true;
 
-        private Panel p_Page = new Panel { Dock = DockStyle.Fill };
+        private Panel p_Page = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
         private ComboBox cb_Port = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 160 };
         private Button bt_Connect = new Button { AutoSize = true };
         private Label lb_State = new Label { AutoSize = true, Padding = new Padding(0, 7, 0, 0) };
