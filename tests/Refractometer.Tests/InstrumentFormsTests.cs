@@ -41,10 +41,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// Opens the dialog through the page's button and, once it has loaded, lets act drive it; act returns true
-        /// when it is done. Mono's WinForms context posts to a control of the first UI thread, so one is made here.
+        /// Opens the dialog through the page's button and, a second after it shows (its own reading done), lets act
+        /// drive it until act returns true; then after looks at the page. Mono's WinForms context posts to a control
+        /// of the first UI thread, so one is made here.
         /// </summary>
-        static List<string> WithDialog<TPage, TDialog>(string button, Func<TDialog, bool> loaded, Func<TDialog, bool> act) where TPage : Form, new() where TDialog : Form
+        static List<string> WithDialog<TPage, TDialog>(string button, Func<TDialog, List<string>, bool> act, Action<TPage> after = null) where TPage : Form, new() where TDialog : Form
         {
             var messages = new List<string>();
             Ui.Run(() =>
@@ -56,16 +57,16 @@ namespace Tests
                 using (var page = new TPage())
                 {
                     page.Show();
+                    int ticks = 0;
                     var timer = new System.Windows.Forms.Timer { Interval = 100 };
                     timer.Tick += (s, e) =>
                     {
                         var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible);
-                        if (dialog != null && loaded(dialog) && act(dialog)) timer.Stop();
+                        if (dialog != null && ++ticks > 10 && act(dialog, messages)) timer.Stop();
                     };
                     timer.Start();
                     Ui.Click(page, button);
-                    if (page is FormSetting)
-                        Assert.Equal("y = 0.5x²+1.02x+-0.3", Ui.Find<Control>(page, "tb_equation").Text);
+                    after?.Invoke(page);
                 }
             });
             return messages;
@@ -76,14 +77,16 @@ namespace Tests
         [Fact]
         public void UserDefinedEquationIsSentAndShown()
         {
-            WithDialog<FormSetting, FormSelf_calibration>("btn_ScalingForSelf", d => Ui.Find<Control>(d, "tb_A").Text != "", d =>
+            string equation = null;
+            WithDialog<FormSetting, FormSelf_calibration>("btn_ScalingForSelf", (d, shown) =>
             {
                 string[] values = { "0", "0", "0", "0.5", "1.02", "-0.3" };
                 for (int i = 0; i < 6; i++) Ui.Find<Control>(d, "tb_" + "ABCDEF"[i]).Text = values[i];
                 Ui.Click(d, "btn_OK");
                 return true;
-            });
+            }, page => equation = Ui.Find<Control>(page, "tb_equation").Text);
 
+            Assert.Equal("y = 0.5x²+1.02x+-0.3", equation);
             var read = RefractometerInstance.Refractometer.ReadSelfCalibration().Result;
             Assert.Equal(new[] { 0f, 0f, 0f, 0.5f, 1.02f, -0.3f }, new[] { read.A, read.B, read.C, read.D, read.E, read.F });
         }
@@ -92,7 +95,7 @@ namespace Tests
         public void StandardValuesAreWrittenToTheInstrument()
         {
             int step = 0;
-            var messages = WithDialog<FormSetting, SetStandardValueForm>("btnSetStandardValue", d => true, d =>
+            var messages = WithDialog<FormSetting, SetStandardValueForm>("btnSetStandardValue", (d, shown) =>
             {
                 var rows = Field<List<StandardValueModel>>(d, "StandardValues");
                 if (step == 0)
@@ -104,6 +107,7 @@ namespace Tests
                     step = 1;
                     return false;
                 }
+                if (!shown.Contains(MultiLanguage.ToMultiLanguage("设置成功"))) return false;
                 d.Close();
                 return true;
             });
@@ -121,7 +125,7 @@ namespace Tests
         public void FourToTwentyTableIsWrittenToTheInstrument()
         {
             int step = 0;
-            var messages = WithDialog<FormDebug, Adjust420Form>("btn420Adjust", d => true, d =>
+            var messages = WithDialog<FormDebug, Adjust420Form>("btn420Adjust", (d, shown) =>
             {
                 if (step == 0)
                 {
@@ -131,6 +135,7 @@ namespace Tests
                     step = 1;
                     return false;
                 }
+                if (!shown.Contains(MultiLanguage.ToMultiLanguage("设置成功"))) return false;
                 d.Close();
                 return true;
             });

@@ -77,7 +77,7 @@ namespace Refractometer.Views
             try
             {
                 ShowLoading(this, "测量中", 5, true);
-                ShowMessage(await RefractometerInstance.Refractometer.Send420Measure((uint)Points.IndexOf(row)) ? "成功" : "失败");
+                ShowMessage(await RefractometerInstance.Refractometer.Send420Measure((uint)Points.IndexOf(row)) ? "设置成功" : "设置失败");
             }
             catch (Exception ex)
             {
