@@ -64,6 +64,9 @@ namespace DataTransfer
                     if (t == Protocol.Protocol.ProtocolType.刻线读取) si.fromStruct((Protocol.ScaleInfo)obj);
                     else if (t == Protocol.Protocol.ProtocolType.刻线读取温补80度) si.fromStruct((Protocol.ScaleInfo_80)obj);
                     else bAll = false;
+                    // The device keeps no catalogue id; a scale set (uc_Device_Scale) stores ids, so take it by name.
+                    WebReference.ScaleInfo c = Array.Find(Constant.ScaleInfos, x => x.ScaleName == si.刻线名称 || x.ScaleName_zh == si.刻线名称);
+                    if (c != null) si.scaleId = (uint)c.ID;
                 }
                 dev.isSynchroized = bAll;
                 return true;
