@@ -16,6 +16,7 @@ else
   stubs/RefractometerDevice/start.sh "$link" "$ri" "$temp" &
 fi
 sleep 2
-run=(env LD_PRELOAD="$PWD/stubs/ptyshim/ptyshim.so" MONO_IOMAP=all mono "$prog.exe")
 cd 002_Refractometer/bin/$prog/Debug
+# the language switch restarts the program (Utils/ApplicationHelper.cs): the stand-ins stay while the new instance runs
+run=(env LD_PRELOAD="$OLDPWD/stubs/ptyshim/ptyshim.so" MONO_IOMAP=all bash -c 'mono "$0"; while pgrep -f "mono[^ ]* $PWD/$0" >/dev/null; do sleep 1; done' "$prog.exe")
 if [ -n "${DISPLAY:-}" ]; then "${run[@]}"; else xvfb-run -a "${run[@]}"; fi

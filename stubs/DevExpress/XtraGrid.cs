@@ -67,11 +67,14 @@ namespace DevExpress.XtraGrid
 
         void Rebind(bool keepRow)
         {
-            int row = keepRow && CurrentRow != null ? CurrentRow.Index : -1;
+            int row = keepRow && CurrentRow != null ? CurrentRow.Index : 0;   // a new source focuses its first row, as DevExpress does
             View?.BuildColumns();
+            var list = AsList(source);
+            if (list != null) (BindingContext?[list] as CurrencyManager)?.Refresh();   // Mono keeps the position of a list that shrank
             base.DataSource = null;
-            base.DataSource = AsList(source);
-            if (row >= 0 && row < Rows.Count && View != null) View.FocusedRowHandle = row;
+            base.DataSource = list;
+            row = Math.Min(row, Rows.Count - 1);   // a removed last row moves the focus to the new last row
+            if (row >= 0 && View != null) View.FocusedRowHandle = row;
         }
 
         static object AsList(object value)
@@ -128,8 +131,8 @@ namespace DevExpress.XtraGrid
             }
             var args = new RowCellStyleEventArgs(e.RowIndex, col, Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
             View.RaiseRowCellStyle(args);
-            if (args.Appearance.Options.UseBackColor) e.CellStyle.BackColor = args.Appearance.BackColor;
-            if (args.Appearance.Options.UseForeColor) e.CellStyle.ForeColor = args.Appearance.ForeColor;
+            if (args.Appearance.Options.UseBackColor) e.CellStyle.BackColor = e.CellStyle.SelectionBackColor = args.Appearance.BackColor;
+            if (args.Appearance.Options.UseForeColor) e.CellStyle.ForeColor = e.CellStyle.SelectionForeColor = args.Appearance.ForeColor;
         }
 
         /// <summary>A button cell raises its repository item's Click with a ButtonEdit holding the cell's text as sender;
