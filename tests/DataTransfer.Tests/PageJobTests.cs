@@ -225,6 +225,8 @@ namespace Tests
         /// </summary>
         static List<string> Answer(Action job, Action<Form> other = null, string saveAs = null)
         {
+            // Mono's file dialog opens in the last folder it used, else on the desktop, and stops with a message where that folder is missing
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             List<string> texts = new List<string>();
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
             t.Tick += delegate

@@ -208,6 +208,8 @@ namespace Tests
         {
             Get<RadioGroup>(page, "rg_DaoChuType").SelectedIndex = type;
             Get<RadioGroup>(page, "rg_DaoChuNum").SelectedIndex = count;
+            // Mono's file dialog opens in the last folder it used, else on the desktop, and stops with a message where that folder is missing
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {

@@ -74,6 +74,8 @@ namespace Tests
         /// <summary>Answers the next file dialog with path (typed into its name box, then its Open/Save button).</summary>
         protected static void AnswerFileDialog(string path)
         {
+            // Mono's file dialog opens in the last folder it used, else on the desktop, and stops with a message where that folder is missing
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             var type = typeof(Form).Assembly.GetType("System.Windows.Forms.CommonDialog+DialogForm");
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
