@@ -12,6 +12,7 @@ using DataTransfer.WebReference;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -169,15 +170,6 @@ namespace Tests
             return null;
         }
 
-        static Form Host(Control page)
-        {
-            Form f = new Form { Width = 1100, Height = 650 };
-            f.Controls.Add(page);
-            f.Show();
-            Application.DoEvents();
-            return f;
-        }
-
         /// <summary>
         /// The exports open their template in Application.StartupPath, the folder of the program's exe; under the test
         /// runner that is the runner's folder, so the template shipped beside the tests is put there for the job.
@@ -194,29 +186,6 @@ namespace Tests
         static ISheet Sheet(string file)
         {
             using (FileStream fs = File.OpenRead(file)) return new HSSFWorkbook(fs).GetSheetAt(0);
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Call(object o, string method, params object[] args)
-        {
-            MethodInfo m = o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
-            m.Invoke(o, m.GetParameters().Length == 2 && args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
-        }
-
-        /// <summary>Runs the UI (and the web service's answers) until done, at most 15 s.</summary>
-        static void Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(15);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         /// <summary>
