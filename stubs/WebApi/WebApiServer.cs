@@ -2,8 +2,9 @@
 // Answers the calls of the WebAPI client (002_Refractometer/src/WebAPI) on 127.0.0.1 with the envelope
 // {status, errmsg, data}. Users, devices, calibration records and the announced version live in a JSON data file.
 // Trials: every account's trial_expire_in is stored and answered as it is (the starter accounts' trials have run out,
-// a new account's trial ends when it is registered); only the test route PUT /api/test/trial sets another date, and
-// only PUT /api/test/version announces a newer version. Verification codes are written to the console, not sent.
+// a new account's trial ends when it is registered); only the test route PUT /api/test/trial sets another date, kept in
+// this process's memory only (never saved), and only PUT /api/test/version announces a newer version. Verification
+// codes are written to the console, not sent.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -47,6 +48,7 @@ namespace WebApiStandIn
         readonly string dataFile;
         readonly Dictionary<string, string> codes = new Dictionary<string, string>();   // purpose|target -> code
         readonly Dictionary<string, string> tokens = new Dictionary<string, string>();  // token -> account
+        readonly Dictionary<string, DateTime> trials = new Dictionary<string, DateTime>();  // account -> trial end set by the test route
         readonly Random random = new Random();
         public Data Data { get; }
 
@@ -114,7 +116,7 @@ namespace WebApiStandIn
                             return Fail("账号或密码错误");
                         string token = Guid.NewGuid().ToString("N");
                         tokens[token] = user.account;
-                        return Ok(new { user.name, user.trial_expire_in, user.is_admin, token });
+                        return Ok(new { user.name, trial_expire_in = trials.TryGetValue(user.account, out DateTime trial) ? trial : user.trial_expire_in, user.is_admin, token });
                     }
                 case "POST /api/user/register":
                     {
@@ -156,8 +158,7 @@ namespace WebApiStandIn
                         var user = Find((string)j["account"]);
                         if (user == null)
                             return Fail("账号不存在");
-                        user.trial_expire_in = (DateTime)j["trial_expire_in"];
-                        Save();
+                        trials[user.account] = (DateTime)j["trial_expire_in"];
                         return Ok();
                     }
                 case "PUT /api/test/version":   // test-only: announce a version (an empty body clears it)
