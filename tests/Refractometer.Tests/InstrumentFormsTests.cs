@@ -122,6 +122,32 @@ namespace Tests
         }
 
         [Fact]
+        public void FourToTwentyDialogReadsOnOpenAndIsUsableUnderAWindowManager()
+        {
+            // a desktop's window manager makes the dialog the active form, which Mono's Form.Close respects
+            string ready = Path.Combine(Path.GetTempPath(), "openbox-" + Guid.NewGuid().ToString("N"));
+            var openbox = Process.Start(new ProcessStartInfo("openbox", "--startup \"touch " + ready + "\"") { UseShellExecute = false });
+            for (int i = 0; i < 200 && !File.Exists(ready); i++) Thread.Sleep(50);
+            bool usable = false;
+            try
+            {
+                WithDialog<FormDebug, Adjust420Form>("btn420Adjust", (d, shown) =>
+                {
+                    usable = d.Enabled && !Application.OpenForms.Cast<Form>().Any(f => f.Controls.OfType<Label>().Any(l => l.Text == "读取中..."));
+                    d.DialogResult = DialogResult.Cancel;
+                    return true;
+                });
+            }
+            finally
+            {
+                openbox.Kill();
+                openbox.WaitForExit();
+                File.Delete(ready);
+            }
+            Assert.True(usable);
+        }
+
+        [Fact]
         public void FourToTwentyTableIsWrittenToTheInstrument()
         {
             int step = 0;

@@ -41,17 +41,17 @@ namespace Popups
                 if (isLocked)
                 {
                     owner.Enabled = false;
-                    form.FormClosed += (s, e) => owner.Enabled = true;
+                    form.Disposed += (s, e) => owner.Enabled = true;
                 }
             }
             if (timeout > 0)
             {
                 var timer = new System.Windows.Forms.Timer { Interval = (int)Math.Min(timeout * 1000L, int.MaxValue) };
-                timer.Tick += (s, e) => { timer.Dispose(); if (!form.IsDisposed) form.Close(); };
-                form.FormClosed += (s, e) => timer.Dispose();
+                timer.Tick += (s, e) => { timer.Dispose(); if (!form.IsDisposed) form.Dispose(); };
+                form.Disposed += (s, e) => timer.Dispose();
                 timer.Start();
             }
-            form.FormClosed += (s, e) => Interlocked.CompareExchange(ref loading, null, form);
+            form.Disposed += (s, e) => Interlocked.CompareExchange(ref loading, null, form);
             loading = form;
             form.Show();
             form.Refresh();
@@ -65,7 +65,8 @@ namespace Popups
             Form form = Interlocked.Exchange(ref loading, null);
             if (form == null || form.IsDisposed)
                 return;
-            Action close = () => { if (!form.IsDisposed) form.Close(); };
+            // disposed, not closed: Close is refused while a modal form (a dialog showing the popup from its Load) is active
+            Action close = () => { if (!form.IsDisposed) form.Dispose(); };
             if (form.InvokeRequired)
                 form.BeginInvoke(close);
             else
