@@ -21,7 +21,7 @@ namespace Tests
     /// Start, login, main window and scale sets of DataTransfer against the web service stand-in.
     /// </summary>
     // Mono posts every answer of the web service client to the one thread that first made a window synchronization
-    // context; xunit runs the tests of one collection on one thread, so every test with windows belongs to this one.
+    // context; UiThreadFramework runs every test on that one thread.
     [Collection("DataTransfer web service")]
     public class WebJobTests
     {
