@@ -67,12 +67,24 @@ namespace Tests
         public static void Run(Action action)
         {
             Exception error = null;
-            var thread = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });
+            var thread = new Thread(() =>
+            {
+                try { action(); } catch (Exception ex) { error = ex; }
+                // an instrument command still in flight (the shell's connection attempt on a port that does not answer)
+                // ends on this thread, the one its await resumes on, and only there frees the link for the next test
+                try { WaitFor(() => LinkLock().CurrentCount == 1); } catch (TimeoutException) { }
+            });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             thread.Join();
             if (error != null)
                 throw new Exception("UI thread failed", error);
+        }
+
+        static SemaphoreSlim LinkLock()
+        {
+            object link = typeof(Refractometer.GlobalClass.Refractometer_Class).GetField("serialPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Refractometer.GlobalClass.RefractometerInstance.Refractometer);
+            return (SemaphoreSlim)link.GetType().GetField("cmdLock", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(link);
         }
 
         /// <summary>Answers every message box shown on this thread (answer gets its text) and records the texts.</summary>
