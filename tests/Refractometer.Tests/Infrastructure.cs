@@ -69,9 +69,13 @@ namespace Tests
             Exception error = null;
             var thread = new Thread(() =>
             {
+                // Mono's window synchronization context posts to one control: made here, the test's awaits resume on this thread
+                var control = new Control();
+                control.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, control);
                 try { action(); } catch (Exception ex) { error = ex; }
                 // an instrument command still in flight (the shell's connection attempt on a port that does not answer)
-                // ends on this thread, the one its await resumes on, and only there frees the link for the next test
+                // ends on this thread and only there frees the link for the next test
                 try { WaitFor(() => LinkLock().CurrentCount == 1); } catch (TimeoutException) { }
             });
             thread.SetApartmentState(ApartmentState.STA);
