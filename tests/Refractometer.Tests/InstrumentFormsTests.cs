@@ -42,17 +42,13 @@ namespace Tests
 
         /// <summary>
         /// Opens the dialog through the page's button and, a second after it shows (its own reading done), lets act
-        /// drive it until act returns true; then after looks at the page. Mono's WinForms context posts to a control
-        /// of the first UI thread, so one is made here.
+        /// drive it until act returns true; then after looks at the page.
         /// </summary>
         static List<string> WithDialog<TPage, TDialog>(string button, Func<TDialog, List<string>, bool> act, Action<TPage> after = null) where TPage : Form, new() where TDialog : Form
         {
             var messages = new List<string>();
             Ui.Run(() =>
             {
-                var control = new Control();
-                control.CreateControl();
-                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, control);
                 messages = Ui.AnswerMessageBoxes();
                 using (var page = new TPage())
                 {

@@ -23,20 +23,6 @@ namespace Tests
     /// </summary>
     public class InstrumentLinkTests : IDisposable
     {
-        /// <summary>
-        /// Mono's WindowsFormsSynchronizationContext posts to one control made on the first UI thread, so on each test's
-        /// own UI thread the shell's awaits would resume on a thread that has ended: the control is made anew here.
-        /// </summary>
-        static class ThreadContext
-        {
-            public static void Install()
-            {
-                var control = new Control();
-                control.CreateControl();
-                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, control);
-            }
-        }
-
         readonly string link = "/tmp/ttyRF" + Guid.NewGuid().ToString("N").Substring(0, 8);
         readonly List<Process> processes = new List<Process>();
         Refractometer_Class Device => RefractometerInstance.Refractometer;
@@ -196,7 +182,6 @@ namespace Tests
             using (var api = new WebApi())
                 Ui.Run(() =>
                 {
-                    ThreadContext.Install();
                     Ui.AnswerMessageBoxes();
                     var shell = ConnectedShell(api);
                     Assert.Equal(port, RefractometerInstance.ConnectName);
@@ -214,7 +199,6 @@ namespace Tests
             using (var api = new WebApi())
                 Ui.Run(() =>
                 {
-                    ThreadContext.Install();
                     Ui.AnswerMessageBoxes();
                     var shell = ConnectedShell(api);
                     var seen = new List<string>();
@@ -244,7 +228,6 @@ namespace Tests
             using (var api = new WebApi())
                 Ui.Run(() =>
                 {
-                    ThreadContext.Install();
                     var messages = Ui.AnswerMessageBoxes();
                     var shell = ConnectedShell(api);
                     Stop(device);
@@ -266,7 +249,6 @@ namespace Tests
                 using (var api = new WebApi())
                     Ui.Run(() =>
                     {
-                        ThreadContext.Install();
                         var messages = Ui.AnswerMessageBoxes(text => DialogResult.Yes);
                         var shell = ConnectedShell(api);
                         Ui.Click(shell, "btn_Main");

@@ -46,14 +46,11 @@ namespace Tests
             device.WaitForExit(5000);
         }
 
-        /// <summary>Runs body on a UI thread with the page shown; Mono's WinForms context posts to a control of the first UI thread, so one is made here.</summary>
+        /// <summary>Runs body on a UI thread with the page shown.</summary>
         protected void OnPage<T>(Action<T> body, Func<string, DialogResult> answer = null) where T : Form, new()
         {
             Ui.Run(() =>
             {
-                var control = new Control();
-                control.CreateControl();
-                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, control);
                 Messages = Ui.AnswerMessageBoxes(answer);
                 // pages of earlier tests, disposed but still subscribed, would stop pushed readings reaching this one
                 var pushed = typeof(Refractometer_Class).GetField("MeasurePara", BindingFlags.NonPublic | BindingFlags.Instance);

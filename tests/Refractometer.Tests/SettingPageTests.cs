@@ -48,10 +48,6 @@ namespace Tests
         /// <summary>Shows the page and hands it to test with the list of message-box texts shown so far.</summary>
         protected static void OnPage<T>(Action<T, List<string>> test) where T : Form, new() => Ui.Run(() =>
         {
-            // Mono's WinForms context posts to a control made on the first UI thread: one is made on this thread.
-            var control = new Control();
-            control.CreateControl();
-            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, control);
             var messages = Ui.AnswerMessageBoxes();
             using (var page = new T())
             {
