@@ -2,6 +2,7 @@ using System;
 using DataClass.Model;
 using System.Data;
 using System.Data.SQLite;
+using System.Globalization;
 
 using System.Collections.Generic;
 
@@ -29,15 +30,15 @@ namespace DataClass
         {
             try
             {
-                // Numbers use the current culture's ToString; under a culture with a comma decimal
-                // mark, 1.5 is written as 1,5 and the statement fails.
+                // Numbers are written with the invariant culture, so 1.5 stays 1.5 under a culture
+                // with a comma decimal mark.
                 string sql = "Insert Into DeviceData (DeviceID,RecordName,ScaleName,Temperature,RefractiveIndex,CalcValue,resultValue,LogTime) values ('" + SqlText(info.DeviceID) + "','" + SqlText(info.RecordName) + "','" + SqlText(info.ScaleName)
-                    + "'," + info.Temperature.ToString() + "," + info.RefractiveIndex.ToString() + ",'" + SqlText(info.CalcValue) + "'," + info.resultValue.ToString()
+                    + "'," + info.Temperature.ToString(CultureInfo.InvariantCulture) + "," + info.RefractiveIndex.ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(info.CalcValue) + "'," + info.resultValue.ToString(CultureInfo.InvariantCulture)
                         + ",'" + SqlText(info.LogTime) + "')";
                 if (info.ID > 0)
                 {
-                    sql = "update DeviceData set DeviceID='" + SqlText(info.DeviceID) + "',RecordName='" + SqlText(info.RecordName) + "',ScaleName='" + SqlText(info.ScaleName) + "',Temperature=" + info.Temperature.ToString()
-                        + ",RefractiveIndex=" + info.RefractiveIndex.ToString() + ",CalcValue='" + SqlText(info.CalcValue) + "',resultValue=" + info.resultValue.ToString() + ",LogTime='" + SqlText(info.LogTime) + "' Where Id=" + info.ID.ToString();
+                    sql = "update DeviceData set DeviceID='" + SqlText(info.DeviceID) + "',RecordName='" + SqlText(info.RecordName) + "',ScaleName='" + SqlText(info.ScaleName) + "',Temperature=" + info.Temperature.ToString(CultureInfo.InvariantCulture)
+                        + ",RefractiveIndex=" + info.RefractiveIndex.ToString(CultureInfo.InvariantCulture) + ",CalcValue='" + SqlText(info.CalcValue) + "',resultValue=" + info.resultValue.ToString(CultureInfo.InvariantCulture) + ",LogTime='" + SqlText(info.LogTime) + "' Where Id=" + info.ID.ToString();
                 }
 
                 // An update of an Id that no longer exists affects no rows and so returns false.
@@ -96,7 +97,7 @@ namespace DataClass
             List<DeviceData> List = new List<DeviceData>();
             try
             {
-                string sql = "select * from DeviceData where Temperature>=" + Temperature1.ToString() + " and Temperature<=" + Temperature2.ToString();
+                string sql = "select * from DeviceData where Temperature>=" + Temperature1.ToString(CultureInfo.InvariantCulture) + " and Temperature<=" + Temperature2.ToString(CultureInfo.InvariantCulture);
                 if (!string.IsNullOrEmpty(Rname))
                 {
                     sql += " and RecordName like '%" + SqlText(Rname) + "%'";
@@ -126,7 +127,7 @@ namespace DataClass
                 // Newest first, by descending Id.
                 sql += " Order by Id desc";
 
-                // The limit argument does not reach this query; every matching row is returned.
+                sql += " limit " + limit.ToString();
                 DataConn.GetListFromDataTable(DataConn.GetInfo(sql), List);
             }
             catch (Exception E)
@@ -236,43 +237,46 @@ namespace DataClass
             {
                 // Everything is removed first, so the lookup below only finds rows inserted
                 // earlier in this loop; a repeated ScaleName therefore updates the first one
-                // instead of adding a second.
-                DataConn.ExecuteSql("delete from web_user_setRange");
+                // instead of adding a second. All of it runs in one transaction, so the old ranges
+                // stay unless every statement succeeds.
+                using var conn = DataConn.MyConn;
+                using var tran = conn.BeginTransaction();
+                DataConn.ExecuteSql("delete from web_user_setRange", conn);
+                rs = true;
                 int i = 1;
                 foreach (DataClass.Model.web_user_setRange ur in list)
                 {
-                    long id = DataConn.ExecuteScalarToLong("select Id from web_user_setRange where ScaleName='" + SqlText(ur.ScaleName) + "'", null);
+                    long id = DataConn.ExecuteScalarToLong("select Id from web_user_setRange where ScaleName='" + SqlText(ur.ScaleName) + "'", conn);
                     // The update leaves name, unit and decimal places as they were on the first
                     // entry.
                     if (id > 0)
                     {
-                        DataConn.ExecuteSql("update web_user_setRange set uId=" + ur.uId.ToString()
-                            + ",scaleMin=" + ur.scaleMin.ToString()
-                            + ",scaleMax=" + ur.scaleMax.ToString()
-                            + ",uMin=" + ur.uMin.ToString()
-                            + ",uMax=" + ur.uMax.ToString()
-                            + " where Id=" + id.ToString());
+                        rs &= DataConn.ExecuteSql("update web_user_setRange set uId=" + ur.uId.ToString()
+                            + ",scaleMin=" + ur.scaleMin.ToString(CultureInfo.InvariantCulture)
+                            + ",scaleMax=" + ur.scaleMax.ToString(CultureInfo.InvariantCulture)
+                            + ",uMin=" + ur.uMin.ToString(CultureInfo.InvariantCulture)
+                            + ",uMax=" + ur.uMax.ToString(CultureInfo.InvariantCulture)
+                            + " where Id=" + id.ToString(), conn);
                     }
                     else
                     {
-                        DataConn.ExecuteSql("insert into web_user_setRange (uId,ScaleName,ScaleName_zh,ScaleUnit,ScalePoint,scaleMin,scaleMax,uMin,uMax) values ("
+                        rs &= DataConn.ExecuteSql("insert into web_user_setRange (uId,ScaleName,ScaleName_zh,ScaleUnit,ScalePoint,scaleMin,scaleMax,uMin,uMax) values ("
                             + ur.uId.ToString()
                             + ",'" + SqlText(ur.ScaleName) + "'"
                             + ",'" + SqlText(ur.ScaleName_zh) + "'"
                             + "," + ur.ScaleUnit.ToString()
                             + "," + ur.ScalePoint.ToString()
-                            + "," + ur.scaleMin.ToString()
-                            + "," + ur.scaleMax.ToString()
-                            + "," + ur.uMin.ToString()
-                            + "," + ur.uMax.ToString() + ")");
+                            + "," + ur.scaleMin.ToString(CultureInfo.InvariantCulture)
+                            + "," + ur.scaleMax.ToString(CultureInfo.InvariantCulture)
+                            + "," + ur.uMin.ToString(CultureInfo.InvariantCulture)
+                            + "," + ur.uMax.ToString(CultureInfo.InvariantCulture) + ")", conn);
                     }
 
                     i++;
                 }
 
-                // True once the loop ends even if single statements failed, because ExecuteSql
-                // results are not checked.
-                rs = true;
+                // True only when every update and insert succeeded; otherwise nothing is committed.
+                if (rs) tran.Commit();
                 
             }
             catch (Exception E)

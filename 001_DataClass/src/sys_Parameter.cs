@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 
 
@@ -148,7 +150,8 @@ namespace DataClass
 
         private static string m_UserPass;
         /// <summary>
-        /// The password is stored as plain text in the settings file.
+        /// The password is stored in the settings file encrypted for the current user (DPAPI); a
+        /// value that does not decrypt reads as "".
         /// </summary>
         public static string UserPass
         {
@@ -156,7 +159,8 @@ namespace DataClass
             {
                 if (string.IsNullOrEmpty(m_UserPass))
                 {
-                    m_UserPass = GetDataValue("m_UserPass");
+                    try { m_UserPass = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(GetDataValue("m_UserPass")), null, DataProtectionScope.CurrentUser)); }
+                    catch { m_UserPass = ""; }
                 }
                 if (string.IsNullOrEmpty(m_UserPass))
                 {
@@ -169,7 +173,7 @@ namespace DataClass
             {
                 if (!value.Equals(m_UserPass))
                 {
-                    SetDataValue("m_UserPass", value);
+                    SetDataValue("m_UserPass", Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(value), null, DataProtectionScope.CurrentUser)));
                 }
                 m_UserPass = value;
             }
