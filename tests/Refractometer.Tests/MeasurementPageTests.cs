@@ -231,6 +231,22 @@ namespace Tests
             });
         }
 
+        // A pushed reading changes the grid's list on the UI thread only: while that thread is busy, the list stays.
+        [Fact]
+        public void PushedReadingsWaitForTheUiThread()
+        {
+            OnPage<FormMain>(page =>
+            {
+                Ui.Click(page, "btn_ActiveMeasurement");
+                Ui.WaitFor(() => Grid(page).Rows.Count >= 1);
+                int shown = Shown(page).Count;
+                Thread.Sleep(2500);   // longer than the instrument's push interval
+                Assert.Equal(shown, Shown(page).Count);
+                Ui.Click(page, "btn_ActiveMeasurement");
+                Ui.WaitFor(() => !GlobalParaMeter.IsActiveMeasurementing);
+            });
+        }
+
         // 41 readings: 20 a page, newest first; previous/next stop at the ends; a jump outside 1..3 is ignored;
         // "清空数据" empties the grid and resets the pages.
         [Fact]

@@ -545,11 +545,16 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
 
         /// <summary>
         /// Handler for readings pushed by the instrument in active mode, subscribed in Main_Load.
-        /// The grid update is marshalled through Invoke because this handler is expected to run off
-        /// the UI thread.
+        /// It runs off the UI thread, so it hands itself to the UI thread through Invoke: the list
+        /// the grid binds is read and changed there only.
         /// </summary>
         private void Refra_MeasurePara(MeasureParaMain measureParaMain)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(() => Refra_MeasurePara(measureParaMain)));
+                return;
+            }
             #region 创建数据库表
             if (helper.TableExists("TestData") == false)
             {
