@@ -1,7 +1,10 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Refractometer;
+using Refractometer.GlobalClass;
 using Refractometer.Views;
 using Refractometer.Xmls;
 using Xunit;
@@ -50,6 +53,39 @@ namespace Tests
                     Ui.Click(shell, "btn_Close");
                     Ui.WaitFor(() => shell.IsDisposed);
                     Assert.Equal(new[] { "您确定要关闭窗体吗？" }, messages);
+                });
+        }
+
+        [Fact]
+        public void Closing_while_active_measurement_runs_keeps_the_shell_when_the_stop_fails()
+        {
+            using (var api = new WebApi())
+                Ui.Run(() =>
+                {
+                    var messages = Ui.AnswerMessageBoxes(text => DialogResult.Yes);
+                    var shell = OpenShell(api);
+                    // the shell's own connection attempt ends, then the link is closed: the stop command fails
+                    var port = typeof(Refractometer_Class).GetField("serialPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(RefractometerInstance.Refractometer);
+                    var busy = (SemaphoreSlim)port.GetType().GetField("cmdLock", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(port);
+                    for (var quiet = DateTime.Now; (DateTime.Now - quiet).TotalMilliseconds < 500; Thread.Sleep(10))
+                    {
+                        if (busy.CurrentCount == 0) quiet = DateTime.Now;
+                        Application.DoEvents();
+                    }
+                    RefractometerInstance.Refractometer.Close();
+                    GlobalParaMeter.IsActiveMeasurementing = true;
+                    try
+                    {
+                        shell.Close();
+                        Ui.WaitFor(() => messages.Count == 2 || shell.IsDisposed);
+                        Assert.Equal(new[] { "您确定要关闭窗体吗？", "主动模式测量关闭失败，请重试" }, messages);
+                        Assert.False(shell.IsDisposed);
+                    }
+                    finally
+                    {
+                        GlobalParaMeter.IsActiveMeasurementing = false;
+                        shell.Dispose();
+                    }
                 });
         }
 

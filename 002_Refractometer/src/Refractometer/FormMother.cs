@@ -184,21 +184,24 @@ namespace Refractometer
                 e.Cancel = true;
                 return;
             }
-            // A running active measurement is sent a stop command before exit. If the stop fails,
-            // the user is told and the close is cancelled.
+            // A running active measurement is sent a stop command before exit. The close is
+            // cancelled before the await, since the handler returns there; it is made again once
+            // the stop succeeds, and if the stop fails the user is told and the window stays.
             if (GlobalParaMeter.IsActiveMeasurementing)
             {
+                e.Cancel = true;
                 // The final 0 argument is passed the same way in every ShowLoading call in this
                 // form.
                 ShowLoading(this, MultiLanguage.ToMultiLanguage("检测到正在进行主动测量，正在关闭中..."), 0);
                 if (await RefractometerInstance.Refractometer.SendStopActiveMeasurement())
                 {
-
+                    LoadingHelper.CloseLoading();
+                    this.FormClosing -= this.FormMother_FormClosing;
+                    this.Close();
                 }
                 else
                 {
                     ShowMessage(MultiLanguage.ToMultiLanguage("主动模式测量关闭失败，请重试"));
-                    e.Cancel = true;
                     return;
                 }
             }
@@ -333,7 +336,7 @@ namespace Refractometer
                 ShowLoading(this, MultiLanguage.ToMultiLanguage("检测到正在进行主动测量，正在关闭中..."), 0);
                 if (await RefractometerInstance.Refractometer.SendStopActiveMeasurement())
                 {
-
+                    LoadingHelper.CloseLoading();
                 }
                 else
                 {
