@@ -261,6 +261,8 @@ namespace Tests
 
                 Assert.Equal("1/3", pages.Text);
                 Assert.Equal(Enumerable.Range(22, 20).Reverse(), Ids());
+                // a page is handed to the grid as a list, which the grid binds
+                Assert.IsAssignableFrom<System.Collections.IList>(((DevExpress.XtraGrid.GridControl)Grid(page)).DataSource);
                 Ui.Click(page, "btn_NextPage");
                 Assert.Equal("2/3", pages.Text);
                 Assert.Equal(Enumerable.Range(2, 20).Reverse(), Ids());

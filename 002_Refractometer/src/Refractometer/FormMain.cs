@@ -239,7 +239,7 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
                 txtYeMa.Text = $"{nowYema}/{ye}";
                 // The first row shown on page n is row (n-1)*20. Page 2 starts at row 20, which is
                 // the 21st newest reading because new rows are inserted at the front.
-                gridControl1.DataSource = list_TestData.Skip((nowYema - 1) * 20).Take(20);
+                gridControl1.DataSource = list_TestData.Skip((nowYema - 1) * 20).Take(20).ToList();
             }
             else
             {
