@@ -56,7 +56,7 @@ namespace Refractometer
 
             var save = new SaveFileDialog();
             save.Title = MultiLanguage.ToMultiLanguage("保存至");
-            save.Filter = "Excel(*.xls)|*.xls|Excel文件(*.xlsx)|*.xlsx";
+            save.Filter = "Excel文件(*.xlsx)|*.xlsx";
             if (save.ShowDialog() == DialogResult.OK)
             {
                 try

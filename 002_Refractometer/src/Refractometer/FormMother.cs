@@ -167,6 +167,7 @@ namespace Refractometer
                     // The warning is shown before Close. Any exception from either step goes to
                     // ShowErrorMessage, so the event never ends in an unhandled exception.
                     RefractometerInstance.Refractometer.Close();
+                    ShowDeviceInfo(false);
                 }
                 catch (Exception ex)
                 {
