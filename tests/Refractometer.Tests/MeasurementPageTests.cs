@@ -231,6 +231,22 @@ namespace Tests
             });
         }
 
+        // A pushed reading changes the grid's list on the UI thread only: while that thread is busy, the list stays.
+        [Fact]
+        public void PushedReadingsWaitForTheUiThread()
+        {
+            OnPage<FormMain>(page =>
+            {
+                Ui.Click(page, "btn_ActiveMeasurement");
+                Ui.WaitFor(() => Grid(page).Rows.Count >= 1);
+                int shown = Shown(page).Count;
+                Thread.Sleep(2500);   // longer than the instrument's push interval
+                Assert.Equal(shown, Shown(page).Count);
+                Ui.Click(page, "btn_ActiveMeasurement");
+                Ui.WaitFor(() => !GlobalParaMeter.IsActiveMeasurementing);
+            });
+        }
+
         // 41 readings: 20 a page, newest first; previous/next stop at the ends; a jump outside 1..3 is ignored;
         // "清空数据" empties the grid and resets the pages.
         [Fact]
@@ -245,6 +261,8 @@ namespace Tests
 
                 Assert.Equal("1/3", pages.Text);
                 Assert.Equal(Enumerable.Range(22, 20).Reverse(), Ids());
+                // a page is handed to the grid as a list, which the grid binds
+                Assert.IsAssignableFrom<System.Collections.IList>(((DevExpress.XtraGrid.GridControl)Grid(page)).DataSource);
                 Ui.Click(page, "btn_NextPage");
                 Assert.Equal("2/3", pages.Text);
                 Assert.Equal(Enumerable.Range(2, 20).Reverse(), Ids());

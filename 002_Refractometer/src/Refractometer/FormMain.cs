@@ -56,7 +56,7 @@ namespace Refractometer
 
             var save = new SaveFileDialog();
             save.Title = MultiLanguage.ToMultiLanguage("保存至");
-            save.Filter = "Excel(*.xls)|*.xls|Excel文件(*.xlsx)|*.xlsx";
+            save.Filter = "Excel文件(*.xlsx)|*.xlsx";
             if (save.ShowDialog() == DialogResult.OK)
             {
                 try
@@ -239,7 +239,7 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
                 txtYeMa.Text = $"{nowYema}/{ye}";
                 // The first row shown on page n is row (n-1)*20. Page 2 starts at row 20, which is
                 // the 21st newest reading because new rows are inserted at the front.
-                gridControl1.DataSource = list_TestData.Skip((nowYema - 1) * 20).Take(20);
+                gridControl1.DataSource = list_TestData.Skip((nowYema - 1) * 20).Take(20).ToList();
             }
             else
             {
@@ -545,11 +545,16 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
 
         /// <summary>
         /// Handler for readings pushed by the instrument in active mode, subscribed in Main_Load.
-        /// The grid update is marshalled through Invoke because this handler is expected to run off
-        /// the UI thread.
+        /// It runs off the UI thread, so it hands itself to the UI thread through Invoke: the list
+        /// the grid binds is read and changed there only.
         /// </summary>
         private void Refra_MeasurePara(MeasureParaMain measureParaMain)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(() => Refra_MeasurePara(measureParaMain)));
+                return;
+            }
             #region 创建数据库表
             if (helper.TableExists("TestData") == false)
             {
