@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -9,6 +10,7 @@ using DataTransfer;
 using DataTransfer.myControl;
 using P = DataTransfer.Protocol.Protocol;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -115,6 +117,30 @@ namespace Tests
             Assert.Equal("盐度", list[1].刻线中文名称);
             Assert.Equal(280, list[1].刻线值上限);
             Assert.Equal(252, list[1].刻线表格[63]);
+        }
+
+        [Fact]
+        public void RowDeletedAfterAWriteLeavesTheDevicesScalesAsWritten()
+        {
+            LogIn();
+            StartDevice("1.3478", "25.0");
+            Assert.True(form.OpenDevice(link));
+            uc_Device_Scale uc = new uc_Device_Scale(form);
+            Form host = Host(uc);
+            ListView rows = Field<ListView>(uc, "listView1");
+            ComboBox scales = Field<ComboBox>(uc, "cb_ScaleList");
+            scales.SelectedIndex = scales.Items.IndexOf(scales.Items.Cast<object>().First(i => i.ToString().Contains("Salinity")));
+            Answer(() => Call(uc, "bt_AddScale_Click"));
+            Assert.Equal(new[] { "OK" }, Answer(() => { Field<Button>(uc, "bt_Save").PerformClick(); Pump(() => form.bCanClick); }));
+            DataTransfer.ScaleInfo brix = form.m_CurDevice.有效刻线[0];
+            Assert.Equal(0, brix.position);
+
+            // the delete icon of the first row, with no write after it
+            int x = rows.Columns.Cast<ColumnHeader>().Take(7).Sum(c => c.Width) + 5;
+            Call(uc, "listView1_MouseClick", rows, new MouseEventArgs(MouseButtons.Left, 1, x, rows.Items[0].Bounds.Y + 2, 0));
+            Assert.Equal(9, rows.Items.Count);
+            Assert.Equal(0, brix.position);
+            host.Dispose();
         }
 
         [Fact]

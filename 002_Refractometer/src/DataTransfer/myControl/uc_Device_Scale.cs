@@ -580,7 +580,8 @@ namespace DataTransfer.myControl
                 return;
             }
 
-            // The list is copied here on the UI thread so the worker thread never reads listView1.
+            // The list is copied here on the UI thread so the worker thread never reads listView1,
+            // and edits made to the rows during the write do not change what is written.
             m_ScaleListSet = new List<ScaleInfo>();
             foreach (ListViewItem item in listView1.Items)
             {
@@ -588,7 +589,7 @@ namespace DataTransfer.myControl
                 // Marks every row's Tag in place, so the rows still carry this flag after the
                 // write.
                 scale.厂家刻线标识 = 1; //设置成厂家范围
-                m_ScaleListSet.Add(scale);
+                m_ScaleListSet.Add(scale.Clone());
             }
 
             pb_Saveall.Minimum = 0;
@@ -651,10 +652,10 @@ namespace DataTransfer.myControl
                     foreach (ListViewItem item in listView1.Items)
                     {
                         item.SubItems[1].ForeColor = Color.Black;
-                        // The row Tag objects themselves go into 有效刻线, not copies. Load clones
-                        // them again the next time the control opens.
-                        m_MainForm.m_CurDevice.有效刻线.Add((ScaleInfo)item.Tag);
                     }
+                    // 有效刻线 gets the copies that were written, not the row Tag objects, so later
+                    // edits of the rows do not reach it.
+                    m_MainForm.m_CurDevice.有效刻线.AddRange(m_ScaleListSet);
                     MessageBox.Show("OK");
                 }
             }
