@@ -57,5 +57,18 @@ namespace Tests
             Process.Start(new ProcessStartInfo("kill", "-STOP " + socat.Id) { UseShellExecute = false }).WaitForExit();
             Assert.Equal(new[] { Resources.Err_GetDeviceData }, Answer(() => Call(uc, "bt_Calibration_Click")));
         }
+
+        [Fact]
+        public void MeasureIsOfferedAgainWhenTheDeviceIsGone()
+        {
+            uc_Measurement uc = form.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<uc_Measurement>()).Single();
+            Button measure = Field<Button>(uc, "bt_Measure");
+            form.Show();
+            // the far end of the link goes away: sending to the device fails
+            socat.Kill();
+            socat.WaitForExit();
+            Assert.Equal(new[] { Resources.Err_GetDeviceData }, Answer(() => { measure.PerformClick(); Pump(() => measure.Enabled); }));
+            Assert.Equal(Resources.btn_Measure, measure.Text);
+        }
     }
 }

@@ -71,6 +71,66 @@ namespace Tests
         }
 
         [Fact]
+        public void FailedSaveCanBeTriedAgain()
+        {
+            uc_Measurement uc = Page<uc_Measurement>(form);
+            uc.RecordName = "Retry " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Call(uc, "SetDeviceInfo", DataTransfer.Protocol.Protocol.ProtocolType.测量,
+                new DataTransfer.Protocol.MesureInfo { 测量值 = 13478, 小数点位数 = 4, 温度测量值 = 250 });
+            Button save = Field<Button>(uc, "bt_SaveData");
+            Pump(() => save.Enabled);
+            System.Net.CookieContainer session = Constant.interfaceService.CookieContainer;
+            string url = Constant.interfaceService.Url;
+            try
+            {
+                // the service refuses the save (no session): Save is offered again
+                Constant.interfaceService.CookieContainer = new System.Net.CookieContainer();
+                Assert.Empty(Answer(() => { save.PerformClick(); Pump(() => save.Enabled); }));
+                Constant.interfaceService.CookieContainer = session;
+                // the service cannot be reached: the failure is shown and Save is offered again
+                Constant.interfaceService.Url = "http://127.0.0.1:9/PcInterface_WebService.asmx";
+                Assert.Equal(new[] { Resources.info_SaveError }, Answer(() => { save.PerformClick(); Pump(() => save.Enabled); }));
+            }
+            finally
+            {
+                Constant.interfaceService.CookieContainer = session;
+                Constant.interfaceService.Url = url;
+            }
+            Assert.Equal(new[] { Resources.info_SaveOK }, Answer(() => { save.PerformClick(); Pump(() => save.Text == Resources.btn_Save); }));
+            Assert.Equal(Constant.user_Ranges.Length, Constant.interfaceService.getUserDeviceData(uc.RecordName, -20, 100, today + " 00:00:00", today + " 23:59:59").Length);
+        }
+
+        [Fact]
+        public void NewReadingIsNotSavedWithTheLastReadingsScaleValues()
+        {
+            uc_Measurement uc = Page<uc_Measurement>(form);
+            Call(uc, "SetDeviceInfo", DataTransfer.Protocol.Protocol.ProtocolType.测量,
+                new DataTransfer.Protocol.MesureInfo { 测量值 = 13478, 小数点位数 = 4, 温度测量值 = 250 });
+            Button save = Field<Button>(uc, "bt_SaveData");
+            Pump(() => save.Enabled);
+            // an index alarm: the service computes no scale values for it
+            Call(uc, "SetDeviceInfo", DataTransfer.Protocol.Protocol.ProtocolType.测量,
+                new DataTransfer.Protocol.MesureInfo { 测量值 = 15000, 小数点位数 = 4, 温度测量值 = 260, 光路测量报警状态 = 1 });
+            Assert.False(save.Enabled);
+        }
+
+        [Fact]
+        public void ReadingIsShownAgainWhenThePageOpensAgain()
+        {
+            uc_Measurement uc = Page<uc_Measurement>(form);
+            Call(uc, "SetDeviceInfo", DataTransfer.Protocol.Protocol.ProtocolType.测量,
+                new DataTransfer.Protocol.MesureInfo { 测量值 = 13478, 小数点位数 = 4, 温度测量值 = 250 });
+            string temperature = Field<Label>(uc, "lb_Temperature").Text;
+            Button measure = form.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == Resources.btn_Measure);
+            measure.PerformClick();
+            uc_Measurement again = Page<uc_Measurement>(form);
+            Assert.NotSame(uc, again);
+            Assert.Equal("1.3478", Field<Label>(again, "lb_RefractiveIndex").Text);
+            Assert.Equal(temperature, Field<Label>(again, "lb_Temperature").Text);
+            Assert.NotEqual("0.0", temperature);
+        }
+
+        [Fact]
         public void SetupPanelSavesTheRangesAndTheLabelsFollow()
         {
             uc_Measurement uc = Page<uc_Measurement>(form);

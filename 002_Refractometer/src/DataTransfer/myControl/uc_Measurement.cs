@@ -80,7 +80,16 @@ namespace DataTransfer.myControl
             }
             if (m_MainForm.m_CurDevice != null && m_MainForm.m_CurDevice.isMeasurement)
             {
-                setMesureData(m_MainForm.m_CurDevice.mi);
+                // A new control's fields start at zero, so the stored reading is converted as in
+                // SetDeviceInfo before it is shown.
+                MesureInfo mi = m_MainForm.m_CurDevice.mi;
+                m_RefractiveIndex = mi.测量值 / Math.Pow(10, mi.小数点位数);
+                m_Temperature = mi.温度测量值 / 10.0;
+                if ((mi.温度单位 & 0x01) == 1)
+                {
+                    m_Temperature = (m_Temperature - 32) * 5 / 9;
+                }
+                setMesureData(mi);
             }
             this.RecordName = Constant.currentSaveDataName;
             // The service and Constant are shared, so these handlers are removed again in
@@ -447,7 +456,7 @@ namespace DataTransfer.myControl
             {
                 bt_SaveData.Text = Properties.Resources.btn_Save;
                 // On success, the chart history and the record name list are fetched again. On
-                // failure, Save is enabled for another try.
+                // failure, the measurement and Save are restored for another try.
                 if (e.Result)
                 {
                     MessageBox.Show(Properties.Resources.info_SaveOK);
@@ -457,12 +466,20 @@ namespace DataTransfer.myControl
                 }
                 else
                 {
+                    m_bMesure = true;
                     bt_SaveData.Enabled = true;
                 }
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
+                // e.Result throws when the call itself failed: that save failed too.
+                if (e.Error != null)
+                {
+                    m_bMesure = true;
+                    bt_SaveData.Enabled = true;
+                    MessageBox.Show(Properties.Resources.info_SaveError);
+                }
             }
         }
 
@@ -484,6 +501,7 @@ namespace DataTransfer.myControl
             };
             bkfrm.Shown += new EventHandler(frm_Shown);
             bkfrm.ShowDialog(m_MainForm);
+            bkfrm.Dispose();
 
         }
 
@@ -497,6 +515,7 @@ namespace DataTransfer.myControl
             };
             frmsave.FormClosed += new FormClosedEventHandler(frm_FormClosed);
             frmsave.ShowDialog(m_MainForm);
+            frmsave.Dispose();
         }
 
         void frm_FormClosed(object sender, FormClosedEventArgs e)
@@ -540,6 +559,12 @@ namespace DataTransfer.myControl
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
+                // A failed exchange still resets the button and shows the error, unless the page
+                // has been closed meanwhile.
+                if (!this.IsDisposed)
+                {
+                    SetDeviceInfo(Protocol.Protocol.ProtocolType.无, null);
+                }
             }
         }
 
@@ -577,6 +602,9 @@ namespace DataTransfer.myControl
             m_MainForm.m_CurDevice.isMeasurement = true;
 
             m_bMesure = true;
+            // The scale values shown so far belong to the previous reading, so Save waits for
+            // this one's.
+            bt_SaveData.Enabled = false;
             //处理小数点
             m_RefractiveIndex = mi.测量值;
             m_Temperature = mi.温度测量值;
