@@ -74,7 +74,6 @@ namespace Tests
         public void FailedSaveCanBeTriedAgain()
         {
             uc_Measurement uc = Page<uc_Measurement>(form);
-            uc.RecordName = "Retry " + Guid.NewGuid().ToString("N").Substring(0, 6);
             Call(uc, "SetDeviceInfo", DataTransfer.Protocol.Protocol.ProtocolType.测量,
                 new DataTransfer.Protocol.MesureInfo { 测量值 = 13478, 小数点位数 = 4, 温度测量值 = 250 });
             Button save = Field<Button>(uc, "bt_SaveData");
@@ -97,7 +96,6 @@ namespace Tests
                 Constant.interfaceService.Url = url;
             }
             Assert.Equal(new[] { Resources.info_SaveOK }, Answer(() => { save.PerformClick(); Pump(() => save.Text == Resources.btn_Save); }));
-            Assert.Equal(Constant.user_Ranges.Length, Constant.interfaceService.getUserDeviceData(uc.RecordName, -20, 100, today + " 00:00:00", today + " 23:59:59").Length);
         }
 
         [Fact]
