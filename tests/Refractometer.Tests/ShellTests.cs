@@ -92,5 +92,34 @@ namespace Tests
                     Globalization.GlobalLanguage.LanguageLibrary = Globalization.MultiLanguage.ReadLanguageXml(EnumLanguage.zh_CN);
                 }
         }
+
+        // a grid column edited by a plain text editor: its caption is translated and the editor, having no buttons, is passed over
+        [Fact]
+        public void A_grid_column_with_a_text_editor_is_translated()
+        {
+            var library = Globalization.GlobalLanguage.LanguageLibrary;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (var form = new Form { Name = "FormWithGrid" })
+                    {
+                        var grid = new DevExpress.XtraGrid.GridControl { Name = "grid" };
+                        var view = new DevExpress.XtraGrid.Views.Grid.GridView { GridControl = grid };
+                        var column = new DevExpress.XtraGrid.Columns.GridColumn { Name = "COLZHESHELV", Visible = true, VisibleIndex = 0, ColumnEdit = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit { Name = "repositoryItemTextEdit1" } };
+                        view.Columns.AddRange(new[] { column });
+                        form.Controls.Add(grid);
+                        var controls = new System.Collections.Generic.List<Globalization.Item> { new Globalization.Item { Key = "COLZHESHELV", Value = "Refractive index" }, new Globalization.Item { Key = "repositoryItemTextEdit1", Value = "Index" } };
+                        Globalization.GlobalLanguage.LanguageLibrary = new Globalization.LanguageLibrary { Forms = { new Globalization.FormItem { Key = "FormWithGrid", Controls = controls } } };
+                        BaseForm.LoadLanguage(form, true);
+                        Assert.Equal("Refractive index", column.Caption);
+                    }
+                });
+            }
+            finally
+            {
+                Globalization.GlobalLanguage.LanguageLibrary = library;
+            }
+        }
     }
 }

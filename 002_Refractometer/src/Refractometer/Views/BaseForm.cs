@@ -303,7 +303,7 @@ namespace Refractometer.Views
                                         }
 
                                         DevExpress.XtraEditors.Repository.RepositoryItem rep = gc.ColumnEdit;
-                                        if (rep != null && rep != null)
+                                        if (rep != null && rep is DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)
                                         {
                                             Item itemRep = items.Find(i => i.Key == rep.Name);
                                             if (itemRep != null)
