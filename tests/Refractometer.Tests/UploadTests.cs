@@ -75,5 +75,33 @@ namespace Tests
                 });
             }
         }
+
+        // two devices both without an internal code are two devices: the second is added, the first keeps its serial
+        [Fact]
+        public void A_device_sharing_only_an_empty_internal_code_is_added_as_another_device()
+        {
+            var manager = new DataTransportManager();
+            var first = new DeviceInfoEx { SerialNumber = "RS20261213001", InternalCode = "", InternalChipSerialNumber = "CHIP-0001" };
+            var second = new DeviceInfoEx { SerialNumber = "RS20261213002", InternalCode = "", InternalChipSerialNumber = "CHIP-0002" };
+            manager.BeforeOpenUploadWindow(new List<Table_InternalCalibration>(), first);
+            manager.BeforeOpenUploadWindow(new List<Table_InternalCalibration>(), second);
+            Assert.Same(second, manager.CurrentDeviceInfo);
+            Assert.Equal(new[] { "RS20261213001", "RS20261213002" }, manager.DeviceCollection.Select(d => d.SerialNumber));
+        }
+
+        // the first upload of a device just added, before any upload info is kept for it, gets the server's answer
+        [Fact]
+        public void First_upload_of_a_device_without_upload_info_gets_the_server_answer()
+        {
+            using (var api = new WebApi())
+            {
+                Assert.True(RefractometerHelper.PostLogin("admin@example.com", "Admin123", out _, out _));
+                var manager = new DataTransportManager();
+                manager.BeforeOpenUploadWindow(new List<Table_InternalCalibration>(), new DeviceInfoEx { SerialNumber = "RS20261213001", InternalCode = "IC-0001", InternalChipSerialNumber = "" });
+                string error = manager.UploadData(false, new DingbiaoUploadInfo { Temperature = 20, DingbiaoResult = 2 }, out _);
+                Assert.Equal("设备不存在", error);
+                Assert.Empty(api.Server.Data.records);
+            }
+        }
     }
 }

@@ -96,13 +96,13 @@ namespace Refractometer.Core
         public int GetIndexOfCollection(DeviceInfoEx deviceInfoEx)
         {
 
-            // Matching on any one identifier lets a device be found after another ID changes. Two
-            // devices that are both empty in the same field (null == null) also match, so older
-            // units without codes can merge.
+            // Matching on any one identifier lets a device be found after another ID changes. An
+            // empty identifier matches nothing, so two devices that both lack the same code stay
+            // apart.
             var index = DeviceCollection.FindIndex(
-                    device => device.InternalChipSerialNumber == deviceInfoEx.InternalChipSerialNumber
-                        || device.SerialNumber == deviceInfoEx.SerialNumber
-                        || device.InternalCode == deviceInfoEx.InternalCode
+                    device => !string.IsNullOrEmpty(deviceInfoEx.InternalChipSerialNumber) && device.InternalChipSerialNumber == deviceInfoEx.InternalChipSerialNumber
+                        || !string.IsNullOrEmpty(deviceInfoEx.SerialNumber) && device.SerialNumber == deviceInfoEx.SerialNumber
+                        || !string.IsNullOrEmpty(deviceInfoEx.InternalCode) && device.InternalCode == deviceInfoEx.InternalCode
                     );
 
             return index;
@@ -199,8 +199,8 @@ namespace Refractometer.Core
                 updated_at = DateTime.Now
             };
             // created_at keeps the first creation time on repeats and falls back to now for a new
-            // record. This dereference assumes UploadingInfoAdditional is not null.
-            iRefractionCalibration.created_at = CurrentDeviceInfo.UploadingInfoAdditional.CreateTime
+            // record or a device with no upload info yet.
+            iRefractionCalibration.created_at = CurrentDeviceInfo.UploadingInfoAdditional?.CreateTime
                 ?? iRefractionCalibration.updated_at;
 
 
@@ -220,7 +220,7 @@ namespace Refractometer.Core
 
             iRefractionCalibration.detail_data = new RefractionCalibrationRecordDetail()
             {
-                DownloadDetails = CurrentDeviceInfo.UploadingInfoAdditional.DownloadDetails
+                DownloadDetails = CurrentDeviceInfo.UploadingInfoAdditional?.DownloadDetails
             };
 
 
