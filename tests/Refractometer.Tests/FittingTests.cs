@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Refractometer.Core;
@@ -29,6 +30,26 @@ namespace Tests
             Assert.Equal("y = -933.1+700*x", chart.CurrentFittingFormula);
             Assert.Equal(1.0, chart.CurrentR2, 6);
             Assert.Equal(10.5, series.FitFormulation.FormulationFunc(1.348), 3);
+        }
+
+        // FormScaling's "采集点折线图": one series per temperature on one chart; the Y axis holds the points of all of them.
+        [Fact]
+        public void AChartOfSeveralSeriesShowsThePointsOfEach()
+        {
+            var analysis = new DataAnalysis();
+            var chart = new DataChart();
+            var low = analysis.GetDataSeries(0, Points(new[] { 1.333, 1.343, 1.353 }, new[] { 0.0, 7.0, 14.0 }), 0, false);
+            var high = analysis.GetDataSeries(1, Points(new[] { 1.40, 1.42, 1.44 }, new[] { 45.0, 55.0, 65.0 }), 0, false);
+            (low.Index, high.Index) = (0, 1);
+            chart.SeriesCollection.Add(low);
+            chart.SeriesCollection.Add(high);
+            using (var control = new DevExpress.XtraCharts.ChartControl())
+            {
+                analysis.SetControlChart(control, chart);
+                var axis = ((DevExpress.XtraCharts.XYDiagram)control.Diagram).AxisY.WholeRange;
+                Assert.InRange(Convert.ToDouble(axis.MinValue), double.MinValue, 0.0);
+                Assert.InRange(Convert.ToDouble(axis.MaxValue), 65.0, double.MaxValue);
+            }
         }
 
         [Fact]

@@ -71,9 +71,10 @@ namespace Refractometer.Core
             chartControl.Series.Add(pointSeries);
 
 
-            // The Y axis range is taken from both the line and its points, so collected values
-            // outside the fitted curve stay visible; a null result leaves the axis as it was.
-            var result = CoordinateSystemParameters.GetAllSeriesYRange(new List<Series>() { pointSeries, series });
+            // The Y axis range is taken from every series on the chart, lines and points, so
+            // collected values outside the fitted curve and the series drawn before this one stay
+            // visible; a null result leaves the axis as it was.
+            var result = CoordinateSystemParameters.GetAllSeriesYRange(chartControl.Series.Cast<Series>().ToList());
 
             if (result != null)
             {
