@@ -41,10 +41,8 @@ namespace Refractometer.Cmd
         internal override List<byte[]> Send()
         {
             List<byte[]> structBytes = new List<byte[]>();
-            int structSize = Marshal.SizeOf(typeof(StructDeviceInfo));
-            // The frame count is the size of StructDeviceInfo divided by 50, rounded up, so a
-            // 120-byte struct gives 3 identical frames.
-            int cmdN = structSize % 50 == 0 ? structSize / 50 : structSize / 50 + 1;
+            // One request frame, answered by the one reply that carries the 12-byte ID.
+            int cmdN = 1;
             for (int i = 0; i < cmdN; i++)
             {
                 byte[] buf0 = new byte[SendLength];
