@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Globalization;
 using Refractometer;
@@ -181,6 +183,32 @@ namespace Tests
                 Assert.Equal(new[] { 1.333f, 1.35f, 1.37f }, opened.WenDus[0].DingBiaoDians.Select(p => p.ZHESHELV_DINGBIAO));
             });
             File.Delete(path);
+        }
+
+        // a .ninf file holds a calibration table: one holding an object of another type is refused before that object is made
+        [Fact]
+        public void ACoefficientFileHoldingAnotherTypeIsRefused()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "rfa-" + Guid.NewGuid().ToString("N") + ".ninf");
+            using (var file = File.Create(path))
+                new BinaryFormatter().Serialize(file, new NotACalibration());
+            NotACalibration.Made = false;
+            OnPage<FormScaling>(page =>
+            {
+                AnswerFileDialog(path);
+                Ui.Click(page, "btnOpenCaliConfigFile");
+                Assert.Equal(new[] { T("解析文件失败") }, Messages);
+                Assert.Empty(Materials(page));
+            });
+            File.Delete(path);
+            Assert.False(NotACalibration.Made);
+        }
+
+        [Serializable]
+        public class NotACalibration
+        {
+            public static bool Made;
+            [OnDeserialized] void Deserialized(StreamingContext context) => Made = true;
         }
 
         // Admin: correction points get their pixel position from the grid's button; a pixel position gives the

@@ -966,7 +966,8 @@ namespace Refractometer
                     {
                         using (FileStream fs = new FileStream(oFDialog.FileName, FileMode.Open, FileAccess.Read))
                         {
-                            BinaryFormatter bf = new BinaryFormatter();
+                            //只还原定标系数结构体，文件中的其他类型不创建
+                            BinaryFormatter bf = new BinaryFormatter { Binder = new CalParaBinder() };
                             cal_Para = (CAL_PARA)bf.Deserialize(fs);
                         }
                     }
@@ -1375,6 +1376,19 @@ namespace Refractometer
             chartForm.TopLevel = true;
             chartForm.Show();
 
+        }
+
+        /// <summary>
+        /// 定标文件(.ninf)只允许还原CAL_PARA及其温度值结构体
+        /// </summary>
+        sealed class CalParaBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName == typeof(CAL_PARA).FullName) return typeof(CAL_PARA);
+                if (typeName == typeof(CAL_PARA.Temperature_Values).FullName) return typeof(CAL_PARA.Temperature_Values);
+                throw new System.Runtime.Serialization.SerializationException(MultiLanguage.ToMultiLanguage("解析文件失败"));
+            }
         }
     }
 }
