@@ -487,6 +487,11 @@ namespace Refractometer
         {
             try
             {
+                if (InternalCalibration.Count == 20)
+                {
+                    this.ShowMessage(MultiLanguage.ToMultiLanguage("最多添加20个修正点"));
+                    return;
+                }
                 InternalCalibration.Add(new Table_InternalCalibration()
                 {
                     ZHUANGTAI = MultiLanguage.ToMultiLanguage("未测量")
@@ -642,15 +647,8 @@ namespace Refractometer
                 {
                     this.ShowLoading(this, MultiLanguage.ToMultiLanguage("正在从仪器中删除选中的物质..."));
                     CAL_PARA cal_Para = AssignToStruct(selectedWuzhi);
-                    bool includes = false;
-                    foreach (Table_WuZhi wuzhi in WuZhis)
-                    {
-                        if (wuzhi.NAME == CmdHelper.Bytes2String(cal_Para.name))
-                        {
-                            includes = true;
-                            break;
-                        }
-                    }
+                    CAL_PARA inInstrument = await GlobalClass.RefractometerInstance.Refractometer.ReadDownLoadToInstrument(cal_Para.type);
+                    bool includes = inInstrument.flag1 == 0x55 && CmdHelper.Bytes2String(inInstrument.name) == CmdHelper.Bytes2String(cal_Para.name);
                     if (!includes)
                     {
                         this.ShowMessage(MultiLanguage.ToMultiLanguage("仪器中不存在此物质"));
@@ -851,8 +849,7 @@ namespace Refractometer
                     }
                     else
                     {
-                        int selectindex_wuzhi = gridView_wuzhi.GetSelectedRows().Last();
-                        List<Table_DingBiaoDian> dingBiaoDians = WuZhis[selectindex_wuzhi].WenDus[0].DingBiaoDians;
+                        List<Table_DingBiaoDian> dingBiaoDians = wenDus[0].DingBiaoDians;
                         RefDingBiaoDianGridControl(dingBiaoDians);
                     }
                 }
