@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -131,6 +132,27 @@ namespace Tests
                 Ui.WaitFor(() => DateTime.Now > until);
                 Assert.Equal(stopped, Count(page));
                 Assert.InRange(int.Parse(stopped), 4, 5);
+            });
+        }
+
+        // The instrument going away while a calibrated measurement reads its signal is reported, and the page is left ready.
+        [Theory]
+        [InlineData("btn_MeasureOne")]
+        [InlineData("btn_ContinuousMeasure")]
+        public void AnInstrumentLostDuringAMeasurementIsReported(string button)
+        {
+            OnPage<FormDebug>((page, messages) =>
+            {
+                Calibrate(page);
+                Get<TextEdit>(page, "tb_CiShu").Text = "3";
+                Get<TextEdit>(page, "tb_JianGe").Text = "100";
+                int before = messages.Count;
+                Ui.Click(page, button);
+                Ui.WaitFor(() => Rows(page, "list_MeasureData_Dark").Count == 1, 30000);
+                Process.Start("kill", device.Id.ToString()).WaitForExit();
+                Ui.WaitFor(() => messages.Count > before && !Get<bool>(page, "IsMeasuring"), 60000);
+                Assert.Equal("连续测量", Get<SimpleButton>(page, "btn_ContinuousMeasure").Text);
+                Assert.Null(typeof(Popups.LoadingHelper).GetField("loading", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
             });
         }
 

@@ -232,45 +232,52 @@ public partial class FormDebug : BaseForm
 
         ShowLoading(this, "测量中...".ToMultiLanguage());
 
-        // Argument 0 starts a normal measurement. The calibration (85), fixed-integration (2) and
-        // stored-calibration (86) paths differ only in this argument and in the lists they fill.
-        if (await GlobalClass.RefractometerInstance.Refractometer.SendMeasureAndJiaoZhun(0))
+        try
         {
-            // Dark is read with argument 8 before the signal with argument 9. The two lists grow
-            // in step, one row per successful measurement.
-            list_MeasureData_Dark.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData((int)GlobalClass.RefractometerInstance.PixelNum, 8));
-            list_MeasureData_Sign.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData((int)GlobalClass.RefractometerInstance.PixelNum, 9));
-            var fArray = new float[GlobalClass.RefractometerInstance.PixelNum];
-            // A ratio row is added only when a calibration exists, so list_BiZhi_Sign can hold
-            // fewer rows than list_MeasureData_Sign. Its rows need not line up with the
-            // measurement rows by index.
-            if (list_AirCalibrationData_Sign.Count != 0)
+            // Argument 0 starts a normal measurement. The calibration (85), fixed-integration (2) and
+            // stored-calibration (86) paths differ only in this argument and in the lists they fill.
+            if (await GlobalClass.RefractometerInstance.Refractometer.SendMeasureAndJiaoZhun(0))
             {
-                for (var i = 0; i < GlobalClass.RefractometerInstance.PixelNum; i++)
+                // Dark is read with argument 8 before the signal with argument 9. The two lists grow
+                // in step, one row per successful measurement.
+                list_MeasureData_Dark.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData((int)GlobalClass.RefractometerInstance.PixelNum, 8));
+                list_MeasureData_Sign.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData((int)GlobalClass.RefractometerInstance.PixelNum, 9));
+                var fArray = new float[GlobalClass.RefractometerInstance.PixelNum];
+                // A ratio row is added only when a calibration exists, so list_BiZhi_Sign can hold
+                // fewer rows than list_MeasureData_Sign. Its rows need not line up with the
+                // measurement rows by index.
+                if (list_AirCalibrationData_Sign.Count != 0)
                 {
-                    // Each short is turned into a decimal through its text form so the division
-                    // runs in decimal. A pixel is only divided when both values are non-zero, so a
-                    // zero calibration or measured value leaves 0 in the ratio. For example, 1200
-                    // measured over 800 calibration gives 1.5.
-                    var d1 = decimal.Parse(list_AirCalibrationData_Sign.LastOrDefault()[i].ToString());
-                    var d2 = decimal.Parse(list_MeasureData_Sign.LastOrDefault()[i].ToString());
-                    if (d1 != 0 && d2 != 0)
+                    for (var i = 0; i < GlobalClass.RefractometerInstance.PixelNum; i++)
                     {
-                        fArray[i] = (float)(d2 / d1);
+                        // Each short is turned into a decimal through its text form so the division
+                        // runs in decimal. A pixel is only divided when both values are non-zero, so a
+                        // zero calibration or measured value leaves 0 in the ratio. For example, 1200
+                        // measured over 800 calibration gives 1.5.
+                        var d1 = decimal.Parse(list_AirCalibrationData_Sign.LastOrDefault()[i].ToString());
+                        var d2 = decimal.Parse(list_MeasureData_Sign.LastOrDefault()[i].ToString());
+                        if (d1 != 0 && d2 != 0)
+                        {
+                            fArray[i] = (float)(d2 / d1);
+                        }
                     }
-                }
 
-                this.list_BiZhi_Sign.Add(fArray);
+                    this.list_BiZhi_Sign.Add(fArray);
+                }
             }
+            else
+            {
+                this.ShowMessage("测量失败".ToMultiLanguage());
+            }
+            // The loading panel is closed before the redraw, so chart errors are reported without it
+            // in the way.
+            LoadingHelper.CloseLoading();
+            this.RefreshPointChart();
         }
-        else
+        catch (Exception ex)
         {
-            this.ShowMessage("测量失败".ToMultiLanguage());
+            ShowErrorMessage(ex);
         }
-        // The loading panel is closed before the redraw, so chart errors are reported without it
-        // in the way.
-        LoadingHelper.CloseLoading();
-        this.RefreshPointChart();
     }
 
     private async void btn_JiaoZhun_Click(object sender, EventArgs e)
@@ -356,38 +363,45 @@ public partial class FormDebug : BaseForm
         //控件操作
         btn_ContinuousMeasure.Text = "停止测量".ToMultiLanguage();
 
-        // Each pass measures, redraws and then waits the interval. A failed measurement is skipped
-        // silently and the loop carries on.
-        for (var i = 0; i < cishu; i++)
+        try
         {
-            if (IsStop)
+            // Each pass measures, redraws and then waits the interval. A failed measurement is skipped
+            // silently and the loop carries on.
+            for (var i = 0; i < cishu; i++)
             {
-                break;
-            }
-
-            if (await GlobalClass.RefractometerInstance.Refractometer.SendMeasureAndJiaoZhun(0))
-            {
-                list_MeasureData_Dark.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData((int)GlobalClass.RefractometerInstance.PixelNum, 8));
-                list_MeasureData_Sign.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData((int)GlobalClass.RefractometerInstance.PixelNum, 9));
-
-                var fArray = new float[GlobalClass.RefractometerInstance.PixelNum];
-                if (list_AirCalibrationData_Sign.Count != 0)
+                if (IsStop)
                 {
-                    for (var j = 0; j < GlobalClass.RefractometerInstance.PixelNum; j++)
-                    {
-                        var d1 = decimal.Parse(list_AirCalibrationData_Sign.LastOrDefault()[j].ToString());
-                        var d2 = decimal.Parse(list_MeasureData_Sign.LastOrDefault()[j].ToString());
-                        if (d1 != 0 && d2 != 0)
-                        {
-                            fArray[j] = (float)(d2 / d1);
-                        }
-                    }
-
-                    list_BiZhi_Sign.Add(fArray);
+                    break;
                 }
+
+                if (await GlobalClass.RefractometerInstance.Refractometer.SendMeasureAndJiaoZhun(0))
+                {
+                    list_MeasureData_Dark.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData((int)GlobalClass.RefractometerInstance.PixelNum, 8));
+                    list_MeasureData_Sign.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData((int)GlobalClass.RefractometerInstance.PixelNum, 9));
+
+                    var fArray = new float[GlobalClass.RefractometerInstance.PixelNum];
+                    if (list_AirCalibrationData_Sign.Count != 0)
+                    {
+                        for (var j = 0; j < GlobalClass.RefractometerInstance.PixelNum; j++)
+                        {
+                            var d1 = decimal.Parse(list_AirCalibrationData_Sign.LastOrDefault()[j].ToString());
+                            var d2 = decimal.Parse(list_MeasureData_Sign.LastOrDefault()[j].ToString());
+                            if (d1 != 0 && d2 != 0)
+                            {
+                                fArray[j] = (float)(d2 / d1);
+                            }
+                        }
+
+                        list_BiZhi_Sign.Add(fArray);
+                    }
+                }
+                RefreshPointChart();
+                await Task.Delay(jiange);
             }
-            RefreshPointChart();
-            await Task.Delay(jiange);
+        }
+        catch (Exception ex)
+        {
+            ShowErrorMessage(ex);
         }
         // The flag is cleared so the next run does not stop at once.
         IsStop = false;
