@@ -320,12 +320,12 @@ public partial class FormDebug : BaseForm
             return;
         }
 
-        // An empty count means an effectively endless run of 999999 measurements. The value is
-        // written back so the user sees it.
+        // An empty count, or one that is no int (only spaces, too large), means an effectively
+        // endless run of 999999 measurements. The value is written back so the user sees it.
         var cishu = 0;
-        if (tb_CiShu.Text != "")
+        if (int.TryParse(tb_CiShu.Text.Trim(), out var count))
         {
-            cishu = int.Parse(tb_CiShu.Text.Trim());
+            cishu = count;
         }
         else
         {
@@ -334,15 +334,15 @@ public partial class FormDebug : BaseForm
         }
 
         var jiange = 0;
-        // An empty interval falls back to 1000 ms between measurements.
-        if (tb_JianGe.Text == "")
+        // An empty interval, or one that is no int, falls back to 1000 ms between measurements.
+        if (!int.TryParse(tb_JianGe.Text.Trim(), out var interval))
         {
             tb_JianGe.Text = "1000";
             jiange = 1000;
         }
         else
         {
-            jiange = int.Parse(tb_JianGe.Text);
+            jiange = interval;
         }
 
         if (!CheckConnection())
@@ -782,9 +782,11 @@ public partial class FormDebug : BaseForm
     /// <param name="e"></param>
     private void btn_Restart_Click(object sender, EventArgs e)
     {
-        // Only measurement rows are cleared. Calibration rows and ratio rows are kept.
+        // Measurement rows and the ratio rows taken from them are cleared. Calibration rows are
+        // kept.
         list_MeasureData_Dark.Clear();
         list_MeasureData_Sign.Clear();
+        list_BiZhi_Sign.Clear();
         this.lb_YiCeLiangNum.Text = "0";
         this.RefreshPointChart();
     }
@@ -883,13 +885,11 @@ public partial class FormDebug : BaseForm
     {
         SaveFileDialog SFD = new SaveFileDialog();
         SFD.Title = "保存至".ToMultiLanguage();
-        SFD.Filter = "Excel File(*.xls)|*.xls|Excel File(*.xlsx)|*.xlsx";
+        SFD.Filter = "Excel File(*.xlsx)|*.xlsx";
         if (SFD.ShowDialog() == DialogResult.OK)
         {
             try
             {
-                // Any failure while building or saving is swallowed here, so the user gets no
-                // message.
                 OfficeOpenXml.ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
                 using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage())
                 {
@@ -921,8 +921,9 @@ public partial class FormDebug : BaseForm
                     ShowMessage("保存成功".ToMultiLanguage());
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ShowErrorMessage(ex);
             }
         }
     }
@@ -934,28 +935,33 @@ public partial class FormDebug : BaseForm
     {
         SaveFileDialog SFD = new SaveFileDialog();
         SFD.Title = "保存至".ToMultiLanguage();
-        SFD.Filter = "Excel File(*.xls)|*.xls|Excel File(*.xlsx)|*.xlsx";
+        SFD.Filter = "Excel File(*.xlsx)|*.xlsx";
         if (SFD.ShowDialog() == DialogResult.OK)
         {
-            // Unlike the list export, this path has no try block. A save failure reaches the
-            // caller.
-            using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage())
+            try
             {
-                var sheet = package.Workbook.Worksheets.Add("Sheet1");
+                using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage())
+                {
+                    var sheet = package.Workbook.Worksheets.Add("Sheet1");
 
-                for (int j = 2; j < data.Length + 2; j++)
-                {
-                    sheet.Cells[1, j].Value = j - 2;
+                    for (int j = 2; j < data.Length + 2; j++)
+                    {
+                        sheet.Cells[1, j].Value = j - 2;
+                    }
+                    sheet.Cells[1, 1].Value = "像元".ToMultiLanguage();
+                    sheet.Cells[2, 1].Value = "信号".ToMultiLanguage();
+                    for (int j = 2; j < data.Length + 2; j++)
+                    {
+                        sheet.Cells[2, j].Value = data[j - 2];
+                    }
+                    //保存excel文件
+                    package.SaveAs(SFD.FileName);
+                    ShowMessage("保存成功".ToMultiLanguage());
                 }
-                sheet.Cells[1, 1].Value = "像元".ToMultiLanguage();
-                sheet.Cells[2, 1].Value = "信号".ToMultiLanguage();
-                for (int j = 2; j < data.Length + 2; j++)
-                {
-                    sheet.Cells[2, j].Value = data[j - 2];
-                }
-                //保存excel文件
-                package.SaveAs(SFD.FileName);
-                ShowMessage("保存成功".ToMultiLanguage());
+            }
+            catch (Exception ex)
+            {
+                ShowErrorMessage(ex);
             }
         }
     }
@@ -967,32 +973,39 @@ public partial class FormDebug : BaseForm
     {
         SaveFileDialog SFD = new SaveFileDialog();
         SFD.Title = "保存至".ToMultiLanguage();
-        SFD.Filter = "Excel File(*.xls)|*.xls|Excel File(*.xlsx)|*.xlsx";
+        SFD.Filter = "Excel File(*.xlsx)|*.xlsx";
         if (SFD.ShowDialog() == DialogResult.OK)
         {
-            using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage())
+            try
             {
-                var sheet = package.Workbook.Worksheets.Add("Sheet1");
-                for (int j = 2; j < dataList[0].Length + 2; j++)
+                using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage())
                 {
-                    sheet.Cells[1, j].Value = j - 2;
-                }
-                sheet.Cells[1, 1].Value = "像元".ToMultiLanguage();
-
-                int i = 2;
-                foreach (var item in dataList)
-                {
-                    sheet.Cells[i, 1].Value = "比值".ToMultiLanguage();
-                    for (int j = 2; j < item.Length + 2; j++)
+                    var sheet = package.Workbook.Worksheets.Add("Sheet1");
+                    for (int j = 2; j < dataList[0].Length + 2; j++)
                     {
-                        sheet.Cells[i, j].Value = item[j - 2];
+                        sheet.Cells[1, j].Value = j - 2;
                     }
-                    i++;
-                }
+                    sheet.Cells[1, 1].Value = "像元".ToMultiLanguage();
 
-                //保存excel文件
-                package.SaveAs(SFD.FileName);
-                ShowMessage("保存成功".ToMultiLanguage());
+                    int i = 2;
+                    foreach (var item in dataList)
+                    {
+                        sheet.Cells[i, 1].Value = "比值".ToMultiLanguage();
+                        for (int j = 2; j < item.Length + 2; j++)
+                        {
+                            sheet.Cells[i, j].Value = item[j - 2];
+                        }
+                        i++;
+                    }
+
+                    //保存excel文件
+                    package.SaveAs(SFD.FileName);
+                    ShowMessage("保存成功".ToMultiLanguage());
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowErrorMessage(ex);
             }
         }
     }
@@ -1004,29 +1017,36 @@ public partial class FormDebug : BaseForm
     {
         SaveFileDialog SFD = new SaveFileDialog();
         SFD.Title = "保存至".ToMultiLanguage();
-        SFD.Filter = "Excel File(*.xls)|*.xls|Excel File(*.xlsx)|*.xlsx";
+        SFD.Filter = "Excel File(*.xlsx)|*.xlsx";
         if (SFD.ShowDialog() == DialogResult.OK)
         {
-            using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage())
+            try
             {
-                var sheet = package.Workbook.Worksheets.Add("Sheet1");
-
-                for (int j = 2; j < data.Length + 2; j++)
+                using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage())
                 {
-                    sheet.Cells[1, j].Value = j - 2;
-                }
-                sheet.Cells[1, 1].Value = "像元".ToMultiLanguage();
-                sheet.Cells[2, 1].Value = "比值".ToMultiLanguage();
-                // Ratio values are written as text, not numbers, so the sheet cells hold strings.
-                string[] stringArray = Array.ConvertAll(data, value => value.ToString());
-                for (int j = 2; j < stringArray.Length + 2; j++)
-                {
-                    sheet.Cells[2, j].Value = stringArray[j - 2];
-                }
+                    var sheet = package.Workbook.Worksheets.Add("Sheet1");
 
-                //保存excel文件
-                package.SaveAs(SFD.FileName);
-                ShowMessage("保存成功".ToMultiLanguage());
+                    for (int j = 2; j < data.Length + 2; j++)
+                    {
+                        sheet.Cells[1, j].Value = j - 2;
+                    }
+                    sheet.Cells[1, 1].Value = "像元".ToMultiLanguage();
+                    sheet.Cells[2, 1].Value = "比值".ToMultiLanguage();
+                    // Ratio values are written as text, not numbers, so the sheet cells hold strings.
+                    string[] stringArray = Array.ConvertAll(data, value => value.ToString());
+                    for (int j = 2; j < stringArray.Length + 2; j++)
+                    {
+                        sheet.Cells[2, j].Value = stringArray[j - 2];
+                    }
+
+                    //保存excel文件
+                    package.SaveAs(SFD.FileName);
+                    ShowMessage("保存成功".ToMultiLanguage());
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowErrorMessage(ex);
             }
         }
     }
@@ -1107,8 +1127,10 @@ public partial class FormDebug : BaseForm
         // The derivation always uses the latest calibration and the latest measurement signal. The
         // dark rows are checked but not passed on.
         var chart = GlobalClass.DataHandle.CalculateDerivation(list_AirCalibrationData_Sign.Last(), list_MeasureData_Sign.Last());
-        var form = new FormDerivationChart(chart);
-        form.ShowDialog();
+        using (var form = new FormDerivationChart(chart))
+        {
+            form.ShowDialog();
+        }
     }
 
     private void btn420Adjust_Click(object sender, EventArgs e)
