@@ -182,6 +182,7 @@ namespace Tests
                     Get<RadioButton>(page, "radioButton2").Checked = true;
                     Get<RadioGroup>(page, "radioOutPutType").SelectedIndex = 1;
                     Get<TextEdit>(page, "tb_4mA").Text = "2.5";
+                    Get<TextEdit>(page, "tb_20mA").Text = "18.5";
                     ClickUntil(page, "btn_SetPeiZhiPara", messages, "保存成功");
                     var saved = GlobalSettings.ApplySetting;
                     Assert.Equal("3500,1,136,0,2.5,2,3,True,1", Join(saved.TimeInterval, saved.TriggerMode, saved.communicationType, saved.WuZhiType,
@@ -193,6 +194,9 @@ namespace Tests
                     Get<ComboBoxEdit>(page, "cb_485Band").SelectedIndex = 0;
                     Get<RadioButton>(page, "radioButton1").Checked = true;
                     Get<RadioGroup>(page, "radioOutPutType").SelectedIndex = 0;
+                    Get<RadioGroup>(page, "rg_TongXunJieKou").SelectedIndex = 1;
+                    Get<TextEdit>(page, "tb_4mA").Text = "0";
+                    Get<TextEdit>(page, "tb_20mA").Text = "100";
                     ClickUntil(page, "btn_ReadPeiZhiPara", messages, "读取成功");
                     Assert.Equal(1, Get<ComboBoxEdit>(page, "cb_Unit").SelectedIndex);
                     Assert.Equal(3500m, Get<SpinEdit>(page, "tb_ShiJianJianGe").Value);
@@ -200,6 +204,15 @@ namespace Tests
                     Assert.Equal(3, Get<ComboBoxEdit>(page, "cb_485Band").SelectedIndex);
                     Assert.True(Get<RadioButton>(page, "radioButton2").Checked);
                     Assert.Equal(1, Get<RadioGroup>(page, "radioOutPutType").SelectedIndex);
+                    Assert.Equal(0, Get<RadioGroup>(page, "rg_TongXunJieKou").SelectedIndex);
+                    Assert.Equal("2.5,18.5", Join(Get<TextEdit>(page, "tb_4mA").Text, Get<TextEdit>(page, "tb_20mA").Text));
+
+                    // the saved choice of the instrument's own equation is read back over the user-defined one
+                    Get<RadioButton>(page, "radioButton1").Checked = true;
+                    ClickUntil(page, "btn_SetPeiZhiPara", messages, "保存成功");
+                    Get<RadioButton>(page, "radioButton2").Checked = true;
+                    ClickUntil(page, "btn_ReadPeiZhiPara", messages, "读取成功");
+                    Assert.Equal("True,False", Join(Get<RadioButton>(page, "radioButton1").Checked, Get<RadioButton>(page, "radioButton2").Checked));
                 });
             }
             finally

@@ -445,15 +445,15 @@ namespace Refractometer
         {
             try
             {
-                // These defaults are applied before the stored settings. The interface stays
-                // RS485, and the 4mA and 20mA fields are reset to 0 and 100 because the
-                // configuration does not supply them.
+                // These defaults are applied before the stored settings. The interface is decoded
+                // from the stored byte as on the instrument read (RS232 if bit 7 is set, else
+                // RS485), and the 4mA and 20mA fields take the stored values.
                 radioOutPutType.SelectedIndex = 0;
-                rg_TongXunJieKou.SelectedIndex = 1;
+                rg_TongXunJieKou.SelectedIndex = ConvertBinToBinary(Xmls.GlobalSettings.ApplySetting.communicationType.ToString()).Substring(0, 1) == "1" ? 0 : 1;
 
 
-                tb_4mA.EditValue = 0;
-                tb_20mA.EditValue = 100;
+                tb_4mA.EditValue = Xmls.GlobalSettings.ApplySetting.DigitalQuantity_4mA;
+                tb_20mA.EditValue = Xmls.GlobalSettings.ApplySetting.DigitalQuantity_20mA;
 
                 //采样时间间隔;默认单位ms
                 int ms = 0;
@@ -482,6 +482,7 @@ namespace Refractometer
                 //物质名称
                 cb_CeLiangWuZhi.SelectedIndex = Xmls.GlobalSettings.ApplySetting.WuZhiType;
 
+                radioButton1.Checked = !Xmls.GlobalSettings.ApplySetting.IsUseUser_defined_flag_slots;
                 radioButton2.Checked = Xmls.GlobalSettings.ApplySetting.IsUseUser_defined_flag_slots;
                 radioOutPutType.SelectedIndex = Xmls.GlobalSettings.ApplySetting.OutputType;
 
