@@ -518,27 +518,35 @@ namespace Refractometer
             if (RefractometerInstance.IsConnected)
             {
                 // Materials are only fetched when a connection exists. Otherwise the combo stays
-                // empty until the user refreshes or reads from the instrument.
-                GlobalParaMeter.WuZhiList.Clear();
-                for (int i = 1; i <= 5; i++)
+                // empty until the user refreshes or reads from the instrument. A failed read is
+                // reported, and the trigger items and stored settings below are still applied.
+                try
                 {
-                    //读取物质名称
-
-                    var (id, name) = await RefractometerInstance.Refractometer.ReadMaterialName((byte)i);
-                    //防止乱码
-                    if (name != "")
+                    GlobalParaMeter.WuZhiList.Clear();
+                    for (int i = 1; i <= 5; i++)
                     {
-                        GlobalParaMeter.WuZhiList.Add((id, name));
+                        //读取物质名称
+
+                        var (id, name) = await RefractometerInstance.Refractometer.ReadMaterialName((byte)i);
+                        //防止乱码
+                        if (name != "")
+                        {
+                            GlobalParaMeter.WuZhiList.Add((id, name));
+                        }
+                    }
+
+                    //加载下拉内容
+                    cb_CeLiangWuZhi.Properties.Items.Clear();
+
+                    foreach (var wuzhi in GlobalParaMeter.WuZhiList)
+                    {
+                        cb_CeLiangWuZhi.Properties.Items.Add($"{wuzhi.Id}:{wuzhi.Name}");
+                        cb_CeLiangWuZhi.Refresh();
                     }
                 }
-
-                //加载下拉内容
-                cb_CeLiangWuZhi.Properties.Items.Clear();
-
-                foreach (var wuzhi in GlobalParaMeter.WuZhiList)
+                catch (Exception ex)
                 {
-                    cb_CeLiangWuZhi.Properties.Items.Add($"{wuzhi.Id}:{wuzhi.Name}");
-                    cb_CeLiangWuZhi.Refresh();
+                    ShowErrorMessage(ex);
                 }
             }
             // The item order must match the TriggerMode byte: 0 is no external trigger, 1 is
@@ -571,24 +579,24 @@ namespace Refractometer
             GlobalParaMeter.WuZhiList.Clear();
 
             ShowLoading(this, Globalization.MultiLanguage.ToMultiLanguage("读取中..."), 5, true);
-            for (int i = 1; i <= 5; i++)
-            {
-                //读取物质名称
-
-                var (id, name) = await RefractometerInstance.Refractometer.ReadMaterialName((byte)i);
-                //防止乱码
-                if (name != "")
-                {
-                    GlobalParaMeter.WuZhiList.Add((id, name));
-                }
-            }
-
-
-            //加载下拉内容
-            cb_CeLiangWuZhi.Properties.Items.Clear();
-
             try
             {
+                for (int i = 1; i <= 5; i++)
+                {
+                    //读取物质名称
+
+                    var (id, name) = await RefractometerInstance.Refractometer.ReadMaterialName((byte)i);
+                    //防止乱码
+                    if (name != "")
+                    {
+                        GlobalParaMeter.WuZhiList.Add((id, name));
+                    }
+                }
+
+
+                //加载下拉内容
+                cb_CeLiangWuZhi.Properties.Items.Clear();
+
                 foreach (var wuzhi in GlobalParaMeter.WuZhiList)
                 {
 
