@@ -396,7 +396,7 @@ namespace Refractometer
             int ms = 0;
 
             // Converts seconds to milliseconds in the same way as the instrument write.
-            if (index == 0) { ms = (int)tb_ShiJianJianGe.Value * 1000; }
+            if (index == 0) { ms = (int)(tb_ShiJianJianGe.Value * 1000); }
             else { ms = (int)tb_ShiJianJianGe.Value; }
 
 
