@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -12,6 +11,7 @@ using OfficeOpenXml;
 using Refractometer;
 using Refractometer.GlobalClass;
 using Refractometer.Structs;
+using Refractometer.Utils;
 using Refractometer.Views;
 using Xunit;
 
@@ -135,7 +135,7 @@ namespace Tests
             });
         }
 
-        // The instrument going away while a calibrated measurement reads its signal is reported, and the page is left ready.
+        // The link to the instrument going after a calibrated measurement is taken, before its readings are read, is reported and leaves the page ready.
         [Theory]
         [InlineData("btn_MeasureOne")]
         [InlineData("btn_ContinuousMeasure")]
@@ -146,11 +146,16 @@ namespace Tests
                 Calibrate(page);
                 Get<TextEdit>(page, "tb_CiShu").Text = "3";
                 Get<TextEdit>(page, "tb_JianGe").Text = "100";
+                var link = (SerialPortHelper)typeof(Refractometer_Class).GetField("serialPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Device);
+                var busy = (System.Threading.SemaphoreSlim)typeof(SerialPortHelper).GetField("cmdLock", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(link);
                 int before = messages.Count;
                 Ui.Click(page, button);
-                Ui.WaitFor(() => Rows(page, "list_MeasureData_Dark").Count == 1, 30000);
-                Process.Start("kill", device.Id.ToString()).WaitForExit();
-                Ui.WaitFor(() => messages.Count > before && !Get<bool>(page, "IsMeasuring"), 60000);
+                // next in line after the measure command: the link goes before the readings are read
+                var turn = busy.WaitAsync();
+                Ui.WaitFor(() => turn.IsCompleted, 30000);
+                link.Close();
+                busy.Release();
+                Ui.WaitFor(() => messages.Count > before && !Get<bool>(page, "IsMeasuring"), 30000);
                 Assert.Equal("连续测量", Get<SimpleButton>(page, "btn_ContinuousMeasure").Text);
                 Assert.Null(typeof(Popups.LoadingHelper).GetField("loading", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
             });

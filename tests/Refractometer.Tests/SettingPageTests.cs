@@ -24,7 +24,7 @@ namespace Tests
     public abstract class InstrumentPage : IDisposable
     {
         protected readonly string link = "/tmp/ttyTrfb" + Guid.NewGuid().ToString("N").Substring(0, 8);
-        protected readonly Process device;
+        readonly Process device;
         protected Refractometer_Class Device => RefractometerInstance.Refractometer;
 
         protected InstrumentPage(string ri = "1.34783")
