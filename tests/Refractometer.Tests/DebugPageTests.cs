@@ -11,6 +11,7 @@ using OfficeOpenXml;
 using Refractometer;
 using Refractometer.GlobalClass;
 using Refractometer.Structs;
+using Refractometer.Utils;
 using Refractometer.Views;
 using Xunit;
 
@@ -131,6 +132,32 @@ namespace Tests
                 Ui.WaitFor(() => DateTime.Now > until);
                 Assert.Equal(stopped, Count(page));
                 Assert.InRange(int.Parse(stopped), 4, 5);
+            });
+        }
+
+        // The link to the instrument going after a calibrated measurement is taken, before its readings are read, is reported and leaves the page ready.
+        [Theory]
+        [InlineData("btn_MeasureOne")]
+        [InlineData("btn_ContinuousMeasure")]
+        public void AnInstrumentLostDuringAMeasurementIsReported(string button)
+        {
+            OnPage<FormDebug>((page, messages) =>
+            {
+                Calibrate(page);
+                Get<TextEdit>(page, "tb_CiShu").Text = "3";
+                Get<TextEdit>(page, "tb_JianGe").Text = "100";
+                var link = (SerialPortHelper)typeof(Refractometer_Class).GetField("serialPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Device);
+                var busy = (System.Threading.SemaphoreSlim)typeof(SerialPortHelper).GetField("cmdLock", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(link);
+                int before = messages.Count;
+                Ui.Click(page, button);
+                // next in line after the measure command: the link goes before the readings are read
+                var turn = busy.WaitAsync();
+                Ui.WaitFor(() => turn.IsCompleted, 30000);
+                link.Close();
+                busy.Release();
+                Ui.WaitFor(() => messages.Count > before && !Get<bool>(page, "IsMeasuring"), 30000);
+                Assert.Equal("连续测量", Get<SimpleButton>(page, "btn_ContinuousMeasure").Text);
+                Assert.Null(typeof(Popups.LoadingHelper).GetField("loading", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
             });
         }
 

@@ -396,7 +396,7 @@ namespace Refractometer
             int ms = 0;
 
             // Converts seconds to milliseconds in the same way as the instrument write.
-            if (index == 0) { ms = (int)tb_ShiJianJianGe.Value * 1000; }
+            if (index == 0) { ms = (int)(tb_ShiJianJianGe.Value * 1000); }
             else { ms = (int)tb_ShiJianJianGe.Value; }
 
 
@@ -445,15 +445,15 @@ namespace Refractometer
         {
             try
             {
-                // These defaults are applied before the stored settings. The interface stays
-                // RS485, and the 4mA and 20mA fields are reset to 0 and 100 because the
-                // configuration does not supply them.
+                // These defaults are applied before the stored settings. The interface is decoded
+                // from the stored byte as on the instrument read (RS232 if bit 7 is set, else
+                // RS485), and the 4mA and 20mA fields take the stored values.
                 radioOutPutType.SelectedIndex = 0;
-                rg_TongXunJieKou.SelectedIndex = 1;
+                rg_TongXunJieKou.SelectedIndex = ConvertBinToBinary(Xmls.GlobalSettings.ApplySetting.communicationType.ToString()).Substring(0, 1) == "1" ? 0 : 1;
 
 
-                tb_4mA.EditValue = 0;
-                tb_20mA.EditValue = 100;
+                tb_4mA.EditValue = Xmls.GlobalSettings.ApplySetting.DigitalQuantity_4mA;
+                tb_20mA.EditValue = Xmls.GlobalSettings.ApplySetting.DigitalQuantity_20mA;
 
                 //采样时间间隔;默认单位ms
                 int ms = 0;
@@ -482,6 +482,7 @@ namespace Refractometer
                 //物质名称
                 cb_CeLiangWuZhi.SelectedIndex = Xmls.GlobalSettings.ApplySetting.WuZhiType;
 
+                radioButton1.Checked = !Xmls.GlobalSettings.ApplySetting.IsUseUser_defined_flag_slots;
                 radioButton2.Checked = Xmls.GlobalSettings.ApplySetting.IsUseUser_defined_flag_slots;
                 radioOutPutType.SelectedIndex = Xmls.GlobalSettings.ApplySetting.OutputType;
 
@@ -517,27 +518,35 @@ namespace Refractometer
             if (RefractometerInstance.IsConnected)
             {
                 // Materials are only fetched when a connection exists. Otherwise the combo stays
-                // empty until the user refreshes or reads from the instrument.
-                GlobalParaMeter.WuZhiList.Clear();
-                for (int i = 1; i <= 5; i++)
+                // empty until the user refreshes or reads from the instrument. A failed read is
+                // reported, and the trigger items and stored settings below are still applied.
+                try
                 {
-                    //读取物质名称
-
-                    var (id, name) = await RefractometerInstance.Refractometer.ReadMaterialName((byte)i);
-                    //防止乱码
-                    if (name != "")
+                    GlobalParaMeter.WuZhiList.Clear();
+                    for (int i = 1; i <= 5; i++)
                     {
-                        GlobalParaMeter.WuZhiList.Add((id, name));
+                        //读取物质名称
+
+                        var (id, name) = await RefractometerInstance.Refractometer.ReadMaterialName((byte)i);
+                        //防止乱码
+                        if (name != "")
+                        {
+                            GlobalParaMeter.WuZhiList.Add((id, name));
+                        }
+                    }
+
+                    //加载下拉内容
+                    cb_CeLiangWuZhi.Properties.Items.Clear();
+
+                    foreach (var wuzhi in GlobalParaMeter.WuZhiList)
+                    {
+                        cb_CeLiangWuZhi.Properties.Items.Add($"{wuzhi.Id}:{wuzhi.Name}");
+                        cb_CeLiangWuZhi.Refresh();
                     }
                 }
-
-                //加载下拉内容
-                cb_CeLiangWuZhi.Properties.Items.Clear();
-
-                foreach (var wuzhi in GlobalParaMeter.WuZhiList)
+                catch (Exception ex)
                 {
-                    cb_CeLiangWuZhi.Properties.Items.Add($"{wuzhi.Id}:{wuzhi.Name}");
-                    cb_CeLiangWuZhi.Refresh();
+                    ShowErrorMessage(ex);
                 }
             }
             // The item order must match the TriggerMode byte: 0 is no external trigger, 1 is
@@ -570,24 +579,24 @@ namespace Refractometer
             GlobalParaMeter.WuZhiList.Clear();
 
             ShowLoading(this, Globalization.MultiLanguage.ToMultiLanguage("读取中..."), 5, true);
-            for (int i = 1; i <= 5; i++)
-            {
-                //读取物质名称
-
-                var (id, name) = await RefractometerInstance.Refractometer.ReadMaterialName((byte)i);
-                //防止乱码
-                if (name != "")
-                {
-                    GlobalParaMeter.WuZhiList.Add((id, name));
-                }
-            }
-
-
-            //加载下拉内容
-            cb_CeLiangWuZhi.Properties.Items.Clear();
-
             try
             {
+                for (int i = 1; i <= 5; i++)
+                {
+                    //读取物质名称
+
+                    var (id, name) = await RefractometerInstance.Refractometer.ReadMaterialName((byte)i);
+                    //防止乱码
+                    if (name != "")
+                    {
+                        GlobalParaMeter.WuZhiList.Add((id, name));
+                    }
+                }
+
+
+                //加载下拉内容
+                cb_CeLiangWuZhi.Properties.Items.Clear();
+
                 foreach (var wuzhi in GlobalParaMeter.WuZhiList)
                 {
 
