@@ -144,6 +144,42 @@ namespace Tests
             Assert.NotEqual(DialogResult.OK, login.DialogResult);
             Assert.Null(Constant.LoginUser);
             login.Dispose();
+
+            // a service that cannot be reached is a refused login too
+            string url = Constant.interfaceService.Url;
+            Constant.interfaceService.Url = "http://127.0.0.1:1/PcInterface_WebService.asmx";
+            try
+            {
+                boxes = Closing(IsMessageBox, () =>
+                {
+                    login = OpenLogin(StandInServer.User, StandInServer.Password);
+                    Pump(() => Field<Button>(login, "bt_Login").Enabled);
+                });
+            }
+            finally { Constant.interfaceService.Url = url; }
+            Assert.Single(boxes);
+            Assert.NotEqual(DialogResult.OK, login.DialogResult);
+            Assert.Null(Constant.LoginUser);
+            login.Dispose();
+        }
+
+        [Fact]
+        public void EnterPressedAgainWhileTheLoginIsPendingSendsNoSecondLogin()
+        {
+            Login login = null;
+            int answers = 0;
+            List<Form> boxes = Closing(IsMessageBox, () =>
+            {
+                login = OpenLogin(StandInServer.User, StandInServer.Password);
+                Constant.interfaceService.CheckUserLoginCompleted += (s, e) => answers++;
+                Call(login, "tx_Password_KeyUp", null, new KeyEventArgs(Keys.Return));
+                Pump(() => login.DialogResult == DialogResult.OK);
+                DateTime end = DateTime.Now.AddSeconds(1);
+                Pump(() => DateTime.Now > end);
+            });
+            Assert.Empty(boxes);
+            Assert.Equal(1, answers);
+            login.Dispose();
         }
 
         [Fact]

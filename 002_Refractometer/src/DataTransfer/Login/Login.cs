@@ -217,14 +217,14 @@ namespace DataTransfer.Login
 
         private void interfaceService_CheckUserLoginCompleted(object sender, WebReference.CheckUserLoginCompletedEventArgs e)
         {
-            if (e.Result != null)
+            if (e.Error == null && e.Result != null)
             {
                 if (this.ck_RememberPass.Checked)
                 {
                     sys_Parameter.isRemember = true;
                     sys_Parameter.bAutoLogin = true;
-                    sys_Parameter.UserName = this.tx_Username.Text.Trim();
-                    sys_Parameter.UserPass = this.tx_Password.Text.Trim();
+                    sys_Parameter.UserName = this.tx_Username.Text;
+                    sys_Parameter.UserPass = this.tx_Password.Text;
                 }
                 else
                 {
@@ -336,7 +336,7 @@ namespace DataTransfer.Login
 
         private void tx_Password_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && this.bt_Login.Enabled)
             {
                 this.bt_Login_Click(sender, e);
             }
