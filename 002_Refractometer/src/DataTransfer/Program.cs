@@ -31,10 +31,10 @@ namespace DataTransfer
             System.Threading.Thread.CurrentThread.CurrentCulture = newCulture;
             DataTransfer.Properties.Resources.Culture = newCulture;
             Constant.currentSaveDataName = DataTransfer.Properties.Resources.txt_NewRecord;
-            // A forced update ends the program before the login dialog is shown.
-            if (!checkVersion()) return;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // A forced update ends the program before the login dialog is shown.
+            if (!checkVersion()) return;
             
             Login.Login login = new Login.Login(2);
             if (login.ShowDialog() == DialogResult.OK)
