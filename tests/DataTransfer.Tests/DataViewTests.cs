@@ -116,6 +116,56 @@ namespace Tests
         }
 
         [Fact]
+        public void RowIsKeptWhenItCannotBeDeleted()
+        {
+            string name = Unique("Kept");
+            uint id = Save(name, 21.0, 11, DateTime.Now.AddMinutes(-1));
+            // a measurement on a scale the catalogue does not hold is listed without its data
+            Assert.True(Constant.interfaceService.saveUserDeviceData(new[] { new user_saveddata {
+                RecordName = name, DeviceID = "DT-TEST-1", scaleId = 9999, Temperature = 22.0, RefractiveIndex = 1.3478, resultValue = 12, LogTime = DateTime.Now } }));
+            uc_Data uc = Open();
+            Search(uc, name, "-10", "100");
+            ListView list = List(uc);
+            Assert.Null(list.Items[0].Tag);
+            int x9 = Enumerable.Range(0, 9).Sum(i => list.Columns[i].Width) + 5;
+            Func<int, Action> click = row => () => Call(uc, "listView1_MouseClick", list, new MouseEventArgs(MouseButtons.Left, 1, x9, list.Items[row].Bounds.Top + list.Items[row].Bounds.Height / 2, 0));
+
+            Assert.Empty(Answer(click(0)));
+
+            // a delete the service cannot be reached for leaves the row listed
+            bool answered = false;
+            deleteUserDeviceDataCompletedEventHandler done = (s, e) => answered = true;
+            string url = Constant.interfaceService.Url;
+            Constant.interfaceService.deleteUserDeviceDataCompleted += done;
+            Constant.interfaceService.Url = "http://127.0.0.1:1/PcInterface_WebService.asmx";
+            try
+            {
+                Assert.Equal(new[] { Resources.Warnning_DeleteData }, Answer(click(1)));
+                Pump(() => answered);
+            }
+            finally
+            {
+                Constant.interfaceService.Url = url;
+                Constant.interfaceService.deleteUserDeviceDataCompleted -= done;
+            }
+            Assert.Equal(2, list.Items.Count);
+            Assert.Equal(2, Rows(name).Length);
+            Assert.Equal(id, ((user_saveddata)list.Items[1].Tag).ID);
+        }
+
+        [Fact]
+        public void SearchTheServiceCannotAnswerGivesTheButtonsBack()
+        {
+            uc_Data uc = Open();
+            string url = Constant.interfaceService.Url;
+            Constant.interfaceService.Url = "http://127.0.0.1:1/PcInterface_WebService.asmx";
+            try { Search(uc, Unique("Down"), "-10", "100"); }
+            finally { Constant.interfaceService.Url = url; }
+            Assert.True(Field<Button>(uc, "bt_Export").Enabled);
+            Assert.Equal(Resources.btn_Search, Field<Button>(uc, "bt_Search").Text);
+        }
+
+        [Fact]
         public void AllRowsOfTheChosenRecordNameAreDeleted()
         {
             string name = Unique("Gone"), kept = Unique("Kept");

@@ -134,9 +134,14 @@ namespace DataTransfer.myControl
         }
         void interfaceService_getUserDeviceDataCompleted(object sender, getUserDeviceDataCompletedEventArgs e)
         {
-            if (e != null && e.Result != null)
+            if (e != null && e.Error == null && e.Result != null)
             {
                 showUserData(e.Result);
+            }
+            else
+            {
+                bt_Search.Enabled = bt_Export.Enabled = true;
+                bt_Search.Text = Properties.Resources.btn_Search;
             }
         }
         /// <summary>
@@ -172,8 +177,8 @@ namespace DataTransfer.myControl
             // through the end day at 23:59:59.
             string date1 = dateTimePicker1.Value.ToString("yyyy-MM-dd") + " 00:00:00";
             string date2 = dateTimePicker2.Value.ToString("yyyy-MM-dd") + " 23:59:59";
-            // The buttons stay disabled until showUserData re-enables them after the results
-            // arrive.
+            // The buttons stay disabled until the answer arrives; showUserData re-enables them
+            // after results, the completion handler after a failed call.
             bt_Search.Enabled = bt_Export.Enabled = false;
             bt_Search.Text = Properties.Resources.btn_Searching;
             Constant.interfaceService.getUserDeviceDataAsync(recordname, t1, t2,date1,date2, this);
@@ -373,7 +378,7 @@ namespace DataTransfer.myControl
         private void listView1_MouseClick(object sender, MouseEventArgs e)
         {
             ListViewItem selitem = listView1.GetItemAt(e.X, e.Y);
-            if (selitem == null) return;
+            if (selitem == null || selitem.Tag == null) return;
             user_saveddata selitemdata = (user_saveddata)selitem.Tag;
             int xx = 0;
             for (int n = 0; n < listView1.Columns.Count; n++)
@@ -391,12 +396,13 @@ namespace DataTransfer.myControl
         }
         /// <summary>
         /// The deleted row is removed, and the serials in sub-item 1 are renumbered from 1 so they
-        /// stay consecutive.
+        /// stay consecutive. A failed call keeps the row.
         /// </summary>
         void interfaceService_deleteUserDeviceDataCompleted(object sender, deleteUserDeviceDataCompletedEventArgs e)
         {
             try
             {
+                if (e.Error != null) return;
                 ListViewItem selitem = (ListViewItem)e.UserState;
                 listView1.Items.Remove(selitem);
                 int n = 1;
@@ -484,7 +490,7 @@ namespace DataTransfer.myControl
                     wb.Save(svDl.FileName);
                     MessageBox.Show("OK.");
                 }
-                
+                svDl.Dispose();
             }
             catch (Exception ex)
             {
