@@ -224,4 +224,27 @@ namespace Tests
             return texts;
         }
     }
+
+    /// <summary>
+    /// The see-through panel of the pages (myControl.TransparentPanel), painted on a bitmap.
+    /// </summary>
+    public class TransparentPanelTests
+    {
+        [Fact]
+        public void PartialRepaintDrawsTheBorderOnThePanelsEdges()
+        {
+            using (TransparentPanel panel = new TransparentPanel { Size = new System.Drawing.Size(40, 30), Opacity = 0, BorderColor = System.Drawing.Color.Red })
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(40, 30))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+            {
+                g.Clear(System.Drawing.Color.White);
+                // only the lower right part of the panel is repainted
+                typeof(TransparentPanel).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(panel, new object[] { new PaintEventArgs(g, new System.Drawing.Rectangle(10, 10, 30, 20)) });
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), bmp.GetPixel(39, 29).ToArgb());
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), bmp.GetPixel(0, 0).ToArgb());
+                Assert.Equal(System.Drawing.Color.White.ToArgb(), bmp.GetPixel(10, 20).ToArgb());
+            }
+        }
+    }
 }

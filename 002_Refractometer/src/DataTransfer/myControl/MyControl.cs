@@ -207,10 +207,11 @@ namespace DataTransfer.myControl
             // example, the default 125 is about 49% alpha.
             if (_opacity > 0)
             {
-                e.Graphics.FillRectangle(
-                    new SolidBrush(
-                    Color.FromArgb(_opacity, this.BackColor)),
+                SolidBrush brush = new SolidBrush(
+                    Color.FromArgb(_opacity, this.BackColor));
+                e.Graphics.FillRectangle(brush,
                     ClientRectangle);
+                brush.Dispose();
             }
             if (_borderWidth > 0)
             {
@@ -220,7 +221,7 @@ namespace DataTransfer.myControl
                 // the client area. Width and Height alone would place those edges one pixel
                 // outside.
                 e.Graphics.DrawRectangle(pen,
-                    e.ClipRectangle.Left, e.ClipRectangle.Top,
+                    0, 0,
                     Width - 1, Height - 1);
                 pen.Dispose();
             }
