@@ -158,8 +158,9 @@ namespace DataTransfer
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            // The fields start at 1, so nothing is drawn until a real size has been taken.
-            if (mWidth <= 1 || mHeight <= 1)
+            // The fields start at 1, so nothing is drawn until a real size has been taken, nor while
+            // the side is too small for the inner track (54 pixels or less).
+            if (mWidth <= 1 || mHeight <= 1 || m_BackNeiInnerRect.Width <= 0)
                 return;
 
             // Angles are in degrees, clockwise from 12 o'clock, and to must exceed from. With
@@ -190,6 +191,7 @@ namespace DataTransfer
 
                 Brush brush = new SolidBrush(minColor);
                 e.Graphics.FillPath(brush, this.path);
+                brush.Dispose();
             }
 
             if (normalJiao > 0)
@@ -209,6 +211,7 @@ namespace DataTransfer
 
                 Brush brush = new SolidBrush(normalColor);
                 e.Graphics.FillPath(brush, this.path);
+                brush.Dispose();
             }
             if (maxJiao > 0)
             {
@@ -228,6 +231,7 @@ namespace DataTransfer
 
                 Brush brush = new SolidBrush(maxClor);
                 e.Graphics.FillPath(brush, this.path);
+                brush.Dispose();
             }
 
             // The full track is painted on every repaint, beneath the value arc.
@@ -242,6 +246,7 @@ namespace DataTransfer
 
             Brush nobrush = new SolidBrush(Color.FromArgb(177, 183, 213));
             e.Graphics.FillPath(nobrush, this.path);
+            nobrush.Dispose();
 
             // The value arc is drawn only for values strictly between from and to. At or beyond
             // either end, only the track shows.
@@ -257,6 +262,7 @@ namespace DataTransfer
                     this.path.CloseFigure();
                     Brush m_VlaueBrush = new SolidBrush(Color.FromArgb(255, 198, 0));
                     e.Graphics.FillPath(m_VlaueBrush, this.path);
+                    m_VlaueBrush.Dispose();
                 }
                 else
                 {
@@ -295,6 +301,7 @@ namespace DataTransfer
                     this.path.CloseFigure();
                     Brush m_VlaueBrush = new SolidBrush(Color.FromArgb(255, 198, 0));
                     e.Graphics.FillPath(m_VlaueBrush, this.path);
+                    m_VlaueBrush.Dispose();
                 }
             }
         }

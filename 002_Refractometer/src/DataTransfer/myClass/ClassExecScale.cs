@@ -85,7 +85,7 @@ namespace DataTransfer.myClass
             // 500, chazhi is 1280, so zzs is 5 with offset 0.
             int chazhi = (int)System.Math.Round((rfsm - sc.RefractiveIndexL) * 63.0 * 256.0 / (sc.RefractiveIndexR - sc.RefractiveIndexL)); //查刻度表
             int zzs = chazhi / 256;
-            if (zzs < 0)
+            if (chazhi < 0)
             {
                 ret = retType.超出下限;
                 return ret;

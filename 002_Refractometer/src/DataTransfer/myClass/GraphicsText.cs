@@ -37,6 +37,7 @@ namespace DataTransfer.myClass
             format2.Alignment = StringAlignment.Center;
             format2.LineAlignment = StringAlignment.Center;
             DrawString(s, font, brush, point, format2, angle);
+            format2.Dispose();
         }
         public void DrawString(string s, Font font, Brush brush, PointF point, StringFormat format, float angle)
         {
@@ -52,6 +53,8 @@ namespace DataTransfer.myClass
             format);
             // Restored so later drawing on the same Graphics is not rotated.
             _graphics.Transform = mtxSave;
+            mtxRotate.Dispose();
+            mtxSave.Dispose();
         }
         /// <summary>
         /// 转换原始文字大小为选择角度后的大小
@@ -72,6 +75,7 @@ namespace DataTransfer.myClass
             aptText[2].X = size.Width / 2; aptText[2].Y = size.Height / 2;
             aptText[3].X = size.Width / 2; aptText[3].Y = -size.Height / 2;
             mtxRotate.TransformPoints(aptText);
+            mtxRotate.Dispose();
             //计算文字选择后的矩形大小
             float maxX = System.Single.MinValue;
             float minX = System.Single.MaxValue;

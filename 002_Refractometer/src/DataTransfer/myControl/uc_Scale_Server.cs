@@ -335,6 +335,7 @@ namespace DataTransfer.myControl
                     ms.Save(sfd.FileName);
                     MessageBox.Show("OK.");
                 }
+                sfd.Dispose();
             }
             catch (Exception err)
             {
