@@ -157,8 +157,8 @@ namespace Refractometer.Views
                 {
                     LoadingHelper.ShowLoading(this, Globalization.MultiLanguage.ToMultiLanguage("正在下载数据到仪器..."), null, 2, false, null, true, true);
                     ERROR_COMPENSATION compensation = AssignToStruct_xiuzhengdianFunc();
-                    // If SendCorrected throws, CloseLoading below is skipped and the loading
-                    // overlay stays open.
+                    // If SendCorrected throws, CloseLoading below is skipped; the catch's
+                    // ShowMessageAction (the page's ShowMessage) closes the loading overlay.
                     bool success = await GlobalClass.RefractometerInstance.Refractometer.SendCorrected(compensation);
                     if (!success)
                     {
