@@ -315,13 +315,12 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
 
             string raws = tb_measureNum.Text;
             int cishu;
-            // An empty count means running until stopped. 999999 is written back into the box so
-            // the user can see the effective value.
-            if (raws != "")
+            // An empty count, or one too large for an int, means running until stopped. 999999 is
+            // written back into the box so the user can see the effective value.
+            if (int.TryParse(raws.Trim(), out var count))
             {
-                // Text_KeyPress lets only digits and control keys through typing, and int.Parse
-                // throws on anything else that reaches this point.
-                cishu = int.Parse(tb_measureNum.Text.Trim());
+                // Text_KeyPress lets only digits and control keys through typing.
+                cishu = count;
             }
             else//如果次数为空，设置为最大次数
             {
@@ -329,16 +328,16 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
                 cishu = int.Parse(tb_measureNum.Text.Trim());
             }
             int jiange;
-            // An empty interval defaults to 1000 ms, which Task.Delay below waits between
-            // readings.
-            if (tb_measureJianGe.Text == "")
+            // An empty interval, or one too large for an int, defaults to 1000 ms, which Task.Delay
+            // below waits between readings.
+            if (!int.TryParse(tb_measureJianGe.Text, out var interval))
             {
                 tb_measureJianGe.Text = "1000";
                 jiange = int.Parse(tb_measureJianGe.Text);
             }
             else
             {
-                jiange = int.Parse(tb_measureJianGe.Text);
+                jiange = interval;
             }
             if (CheckConnection() == false)
             {
