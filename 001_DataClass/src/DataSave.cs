@@ -70,11 +70,11 @@ namespace DataClass
         /// <summary>
         /// Deletes every record with exactly this name.
         /// </summary>
-        public static bool deleteUserDeviceDataByRecordName(string lbname)
+        public static bool deleteUserDeviceDataByRecordName(string recordName)
         {
             try
             {
-                return DataConn.ExecuteSql("Delete from DeviceData  where RecordName='" + SqlText(lbname) + "'");
+                return DataConn.ExecuteSql("Delete from DeviceData  where RecordName='" + SqlText(recordName) + "'");
                 
             }
             catch (Exception E)
@@ -243,7 +243,6 @@ namespace DataClass
                 using var tran = conn.BeginTransaction();
                 DataConn.ExecuteSql("delete from web_user_setRange", conn);
                 rs = true;
-                int i = 1;
                 foreach (DataClass.Model.web_user_setRange ur in list)
                 {
                     long id = DataConn.ExecuteScalarToLong("select Id from web_user_setRange where ScaleName='" + SqlText(ur.ScaleName) + "'", conn);
@@ -271,8 +270,6 @@ namespace DataClass
                             + "," + ur.uMin.ToString(CultureInfo.InvariantCulture)
                             + "," + ur.uMax.ToString(CultureInfo.InvariantCulture) + ")", conn);
                     }
-
-                    i++;
                 }
 
                 // True only when every update and insert succeeded; otherwise nothing is committed.
