@@ -20,17 +20,15 @@ namespace DataClass
         /// </summary>
         static DataConn()
         {
-            dbFileName = string.Empty;
-
-            string pp = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Refractometer");
-            dbFileName = Path.Combine(pp, "data.db");
+            string appDataDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), sys_Parameter.AppDirName);
+            dbFileName = Path.Combine(appDataDir, "data.db");
 
             // If neither file exists, nothing is copied and SQLite will create an empty database
             // on first open.
             if (!File.Exists(dbFileName))
             {
                 string dataSrc = Path.Combine(Application.StartupPath, "data.db");
-                Directory.CreateDirectory(pp);
+                Directory.CreateDirectory(appDataDir);
                 if (File.Exists(dataSrc)) System.IO.File.Copy(dataSrc, dbFileName);
             }
         }
@@ -45,7 +43,7 @@ namespace DataClass
             {
                 SQLiteConnection SQLconn = new SQLiteConnection("Data Source=" + dbFileName + ";Version=3;");
 
-                ((System.Data.IDbConnection)SQLconn).Open();
+                SQLconn.Open();
 
                 return SQLconn;
             }
@@ -149,8 +147,6 @@ namespace DataClass
                     object info = type.GetConstructor(Type.EmptyTypes).Invoke(null);
                     foreach (PropertyInfo p in type.GetProperties())
                     {
-                        p.GetType();
-
                         // A property with no matching column, or a value of the wrong type, is
                         // skipped silently and keeps its constructor value.
                         try
@@ -295,10 +291,9 @@ namespace DataClass
                 Rs = comm.ExecuteScalar();
                 comm.Dispose();
             }
-            catch (Exception E)
+            catch
             {
                 // Errors are swallowed without logging and become a null result.
-                E.ToString();
                 Rs = null;
             }
             finally
@@ -356,13 +351,13 @@ namespace DataClass
         {
             try
             {
-                Type Type = typeof(T);
+                Type type = typeof(T);
 
-                System.Reflection.PropertyInfo[] Propertys = Type.GetProperties();
+                System.Reflection.PropertyInfo[] properties = type.GetProperties();
 
                 System.Collections.Generic.List<string> collist = new System.Collections.Generic.List<string>();
 
-                foreach (PropertyInfo property in Propertys)
+                foreach (PropertyInfo property in properties)
                 {
                     // Only properties with a same-named column are filled; column names match
                     // without regard to case, property names must match exactly.
@@ -374,7 +369,7 @@ namespace DataClass
 
                 foreach (System.Data.DataRow srow in dt.Rows)
                 {
-                    object cinfo = Type.GetConstructor(Type.EmptyTypes).Invoke(null);
+                    object cinfo = type.GetConstructor(Type.EmptyTypes).Invoke(null);
 
                     foreach (string colname in collist)
                     {
@@ -385,7 +380,7 @@ namespace DataClass
                             // The cell value must already be of the property's exact type; for
                             // example a SQLite integer (Int64) cannot fill an int property and
                             // aborts the whole list.
-                            Type.GetProperty(colname).SetValue(cinfo, srow[colname], null);
+                            type.GetProperty(colname).SetValue(cinfo, srow[colname], null);
                         }
                     }
                     retList.Add((T)cinfo);

@@ -20,9 +20,8 @@ namespace DataClass
         private static string configPath;
         static sys_Parameter()
         {
-            configPath = string.Empty;
-            string pp = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), AppDirName);
-            configPath = Path.Combine(pp, "Refractometer.exe.config");
+            string appDataDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), AppDirName);
+            configPath = Path.Combine(appDataDir, "Refractometer.exe.config");
         }
 
         private static string m_bUseSheshidu;
@@ -229,7 +228,7 @@ namespace DataClass
                     }
                     else
                     {
-                        strValue = configuration.AppSettings.Settings[DataName].Value; ;
+                        strValue = configuration.AppSettings.Settings[DataName].Value;
 
                         if (strValue == null)
                         {
