@@ -813,11 +813,11 @@ namespace Refractometer
                 if (WuZhis.Count == 0)
                 {
                     RefDingBiaoDianGridControl(null);
-                    RefWuZhiGridControl(null);
+                    RefWenDuGridControl(null);
                 }
                 else
                 {
-                    RefWuZhiGridControl(WuZhis[0].WenDus);
+                    RefWenDuGridControl(WuZhis[0].WenDus);
                 }
             }
             catch (Exception ex)
@@ -830,7 +830,7 @@ namespace Refractometer
         /// 刷新温度列表
         /// </summary>
         /// <param name="wenDus"></param>
-        void RefWuZhiGridControl(List<Table_WenDu> wenDus)
+        void RefWenDuGridControl(List<Table_WenDu> wenDus)
         {
             try
             {
@@ -1021,7 +1021,7 @@ namespace Refractometer
         private void gridView_wuzhi_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
         {
             Table_WuZhi selectedWuzhi = gridView_wuzhi.GetFocusedRow() as Table_WuZhi;
-            RefWuZhiGridControl(selectedWuzhi.WenDus);
+            RefWenDuGridControl(selectedWuzhi.WenDus);
             //添加拟合折线图
             this.ClearLineChart();
             if (selectedWuzhi.WenDus.Count != 0)
