@@ -248,7 +248,6 @@ namespace Refractometer
                 }
                 int s_index_wuzhi = gridView_wuzhi.GetSelectedRows().Last();
                 int Count = WuZhis[s_index_wuzhi].WenDus.Count;
-                DataFitHelper fit = new DataFitHelper();
                 DataChart _DataChartInstance = new DataChart();
                 ColorConverter colorConverter = new ColorConverter();
                 int selectedIndex = this.cbb_Dimension.SelectedIndex + 1;
@@ -474,7 +473,6 @@ namespace Refractometer
             int selectindex_wuzhi = gridView_wuzhi.GetSelectedRows().Last();
             int selectindex_wendu = gridView_wendu.GetSelectedRows().Last();
             int selectindex_dingbiaodian = gridView_dingbiaodian.GetSelectedRows().Last();
-            int select_index = selectindex_dingbiaodian + 1;
             int Count = WuZhis[selectindex_wuzhi].WenDus[selectindex_wendu].DingBiaoDians.Count;
         }
 
@@ -641,8 +639,7 @@ namespace Refractometer
         {
             try
             {
-                object focuseRow = gridView_wuzhi.GetFocusedRow();
-                Table_WuZhi selectedWuzhi = focuseRow as Table_WuZhi;
+                Table_WuZhi selectedWuzhi = gridView_wuzhi.GetFocusedRow() as Table_WuZhi;
                 if (selectedWuzhi != null)
                 {
                     this.ShowLoading(this, MultiLanguage.ToMultiLanguage("正在从仪器中删除选中的物质..."));
@@ -1296,7 +1293,7 @@ namespace Refractometer
                 int selectindex_dingbiaodian = gridView_dingbiaodian.GetSelectedRows().Last();
                 LoadingHelper.ShowLoading(this, MultiLanguage.ToMultiLanguage("测量中"));
                 MeasureParaMain measurePara = new MeasureParaMain();
-                (bool success, MeasureParaMain para) = await GlobalClass.RefractometerInstance.Refractometer.SendMeasureMain((byte)1);
+                (bool success, MeasureParaMain para) = await GlobalClass.RefractometerInstance.Refractometer.SendMeasureMain(1);
                 if (success)
                 {
                     measurePara = para;
