@@ -250,11 +250,11 @@ namespace Refractometer
                 int Count = WuZhis[s_index_wuzhi].WenDus.Count;
                 DataChart _DataChartInstance = new DataChart();
                 ColorConverter colorConverter = new ColorConverter();
-                int selectedIndex = this.cbb_Dimension.SelectedIndex + 1;
+                int dimension = this.cbb_Dimension.SelectedIndex + 1;
 
                 for (int index = 0; index < Count; index++)
                 {
-                    DataSeries series = this.FitformulateDataAnalysis.GetDataSeries(index, WuZhis[s_index_wuzhi].WenDus[index].DingBiaoDians, selectedIndex, true);
+                    DataSeries series = this.FitformulateDataAnalysis.GetDataSeries(index, WuZhis[s_index_wuzhi].WenDus[index].DingBiaoDians, dimension, true);
                     if (series != null)
                     {
                         series.Name = MultiLanguage.ToMultiLanguage("拟合值");
@@ -338,11 +338,11 @@ namespace Refractometer
                 {
                     return;
                 }
-                int focusedRowHandle2 = gridView_wendu.GetSelectedRows().Last();
+                int selectindex_wendu = gridView_wendu.GetSelectedRows().Last();
 
                 //释放占用的温度
-                TemperatureManagerInstance.Get(WuZhis[selectindex_wuzhi].Type).Release(WuZhis[selectindex_wuzhi].WenDus[focusedRowHandle2].TemperatureItem);
-                WuZhis[selectindex_wuzhi].WenDus.RemoveAt(focusedRowHandle2);
+                TemperatureManagerInstance.Get(WuZhis[selectindex_wuzhi].Type).Release(WuZhis[selectindex_wuzhi].WenDus[selectindex_wendu].TemperatureItem);
+                WuZhis[selectindex_wuzhi].WenDus.RemoveAt(selectindex_wendu);
                 gridControl_WenDu.DataSource = WuZhis[selectindex_wuzhi].WenDus;
                 gridControl_WenDu.RefreshDataSource();
                 //每次删除的时候都要重新选择一遍新的，不然会显示被删除行的数据
@@ -714,18 +714,18 @@ namespace Refractometer
             {
                 Temperature[i] = wuZhi.WenDus[i].WENDU;
                 Num[i] = (byte)wuZhi.WenDus[i].DingBiaoDians.Count;
-                float[] floats1 = new float[20];
-                float[] floats2 = new float[20];
-                float[] floats3 = new float[20];
+                float[] nongduValues = new float[20];
+                float[] zheshelvValues = new float[20];
+                float[] wenduValues = new float[20];
                 for (int j = 0; j < wuZhi.WenDus[i].DingBiaoDians.Count; j++)
                 {
-                    floats1[j] = wuZhi.WenDus[i].DingBiaoDians[j].NONGDU_DINGBIAO;
-                    floats2[j] = wuZhi.WenDus[i].DingBiaoDians[j].ZHESHELV_DINGBIAO;
-                    floats3[j] = wuZhi.WenDus[i].DingBiaoDians[j].WENDU_DINGBIAO;
+                    nongduValues[j] = wuZhi.WenDus[i].DingBiaoDians[j].NONGDU_DINGBIAO;
+                    zheshelvValues[j] = wuZhi.WenDus[i].DingBiaoDians[j].ZHESHELV_DINGBIAO;
+                    wenduValues[j] = wuZhi.WenDus[i].DingBiaoDians[j].WENDU_DINGBIAO;
                 }
-                nongdu[i].Values = floats1;
-                zheshelv[i].Values = floats2;
-                wendu[i].Values = floats3;
+                nongdu[i].Values = nongduValues;
+                zheshelv[i].Values = zheshelvValues;
+                wendu[i].Values = wenduValues;
             }
             CAL_PARA cal_Para = new CAL_PARA()
             {
@@ -745,47 +745,47 @@ namespace Refractometer
         /// <summary>
         /// 从结构体中解析内容加载到控件
         /// </summary>
-        /// <param name="cAL_PARA"></param>
+        /// <param name="calPara"></param>
         /// <returns></returns>
-        public bool AnalyzeFromStruct(CAL_PARA cAL_PARA)
+        public bool AnalyzeFromStruct(CAL_PARA calPara)
         {
             try
             {
 
                 WenDus = new List<Table_WenDu>();
                 //从结构体获取温度，并占用温度
-                TemperatureManagerInstance.Add(cAL_PARA.type);
+                TemperatureManagerInstance.Add(calPara.type);
                 //对于每个温度都有的一个实例
-                for (int i = 0; i < cAL_PARA.TemperatureNum; i++)
+                for (int i = 0; i < calPara.TemperatureNum; i++)
                 {
                     DingBiaoDians = new List<Table_DingBiaoDian>();
                     //对于每个定标点都有的一个实例
-                    for (int j = 0; j < cAL_PARA.Num[i]; j++)
+                    for (int j = 0; j < calPara.Num[i]; j++)
                     {
                         DingBiaoDians.Add(
                             new Table_DingBiaoDian()
                             {
-                                NONGDU_DINGBIAO = cAL_PARA.nongdu[i].Values[j],
-                                ZHESHELV_DINGBIAO = cAL_PARA.zheshelv[i].Values[j],
-                                WENDU_DINGBIAO = cAL_PARA.wendu[i].Values[j],
+                                NONGDU_DINGBIAO = calPara.nongdu[i].Values[j],
+                                ZHESHELV_DINGBIAO = calPara.zheshelv[i].Values[j],
+                                WENDU_DINGBIAO = calPara.wendu[i].Values[j],
                                 CELIANG = MultiLanguage.ToMultiLanguage("已测量")
                             });
                     }
                     //尝试从TemperatureManager获取资源，成功获取则温度赋值给wendus列表
-                    if (TemperatureManagerInstance.Get(cAL_PARA.type).Take(out TemperatureItem item))
+                    if (TemperatureManagerInstance.Get(calPara.type).Take(out TemperatureItem item))
                     {
                         WenDus.Add(new Table_WenDu()
                         {
                             TemperatureItem = item,
-                            WENDU = cAL_PARA.Temperature[i],
+                            WENDU = calPara.Temperature[i],
                             DingBiaoDians = DingBiaoDians
                         });
                     }
                 }
                 WuZhis.Add(new Table_WuZhi()
                 {
-                    Type = cAL_PARA.type,
-                    NAME = CmdHelper.Bytes2String(cAL_PARA.name),
+                    Type = calPara.type,
+                    NAME = CmdHelper.Bytes2String(calPara.name),
                     WenDus = WenDus
                 });
                 return true;
@@ -1062,7 +1062,7 @@ namespace Refractometer
                 xiuzheng_xiangyuan[i] = InternalCalibration[i].POSITION_XIUZHENG;
                 xiuzheng_zhe[i] = InternalCalibration[i].ZHESHELV_XIUZHENG;
             }
-            ERROR_COMPENSATION eRROR_COMPENSATION = new ERROR_COMPENSATION()
+            ERROR_COMPENSATION compensation = new ERROR_COMPENSATION()
             {
                 Error_compensation_flag = 0x55,
                 Num = (byte)InternalCalibration.Count(),
@@ -1070,15 +1070,15 @@ namespace Refractometer
                 position_Result_position = xiuzheng_xiangyuan,
             };
 
-            return eRROR_COMPENSATION;
+            return compensation;
         }
 
         /// <summary>
         /// 从结构体解析修正点到控件
         /// </summary>
-        public void AnalyzeFromStruct_xiuzhengdian(ERROR_COMPENSATION eRROR)
+        public void AnalyzeFromStruct_xiuzhengdian(ERROR_COMPENSATION compensation)
         {
-            if (eRROR.Error_compensation_flag != 0x55)
+            if (compensation.Error_compensation_flag != 0x55)
             {
                 return;
             }
@@ -1086,14 +1086,14 @@ namespace Refractometer
             {
                 InternalCalibration = new List<Table_InternalCalibration>();
                 //对于每个定标点都有的一个实例
-                int Count = eRROR.Num;
+                int Count = compensation.Num;
                 for (int j = 0; j < Count; j++)
                 {
                     InternalCalibration.Add(
                          new Table_InternalCalibration()
                          {
-                             ZHESHELV_XIUZHENG = eRROR.Customer_perceived_value[j],
-                             POSITION_XIUZHENG = eRROR.position_Result_position[j],
+                             ZHESHELV_XIUZHENG = compensation.Customer_perceived_value[j],
+                             POSITION_XIUZHENG = compensation.position_Result_position[j],
                              ZHUANGTAI = MultiLanguage.ToMultiLanguage("已测量")
                          });
                     RefXiuZhengDianGridControl(InternalCalibration);
