@@ -194,15 +194,14 @@ public partial class FormDebug : BaseForm
         {
             // Parse throws on text that is not a number or is out of range for the field type. The
             // catch below reports it.
-            var obj = new StructSensorInfo()
+            var sensorInfo = new StructSensorInfo()
             {
                 IntegrationTime = uint.Parse(tb_JiFenShiJian.Text.Trim()),
                 CumulativeNum = uint.Parse(tb_LeiJiaCiShu.Text.Trim()),
                 turningPoint = short.Parse(tb_GuaiDianYuZhi.Text.Trim()),
                 NumberOfPixels = ushort.Parse(tb_XiangYuanGeShu.Text.Trim()),
             };
-            var b = await GlobalClass.RefractometerInstance.Refractometer.SendSensorInfo(obj);
-            if (b)
+            if (await GlobalClass.RefractometerInstance.Refractometer.SendSensorInfo(sensorInfo))
             {
                 ShowMessage("设置成功".ToMultiLanguage());
             }
@@ -240,8 +239,8 @@ public partial class FormDebug : BaseForm
             {
                 // Dark is read with argument 8 before the signal with argument 9. The two lists grow
                 // in step, one row per successful measurement.
-                list_MeasureData_Dark.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData((int)GlobalClass.RefractometerInstance.PixelNum, 8));
-                list_MeasureData_Sign.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData((int)GlobalClass.RefractometerInstance.PixelNum, 9));
+                list_MeasureData_Dark.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData(GlobalClass.RefractometerInstance.PixelNum, 8));
+                list_MeasureData_Sign.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData(GlobalClass.RefractometerInstance.PixelNum, 9));
                 var fArray = new float[GlobalClass.RefractometerInstance.PixelNum];
                 // A ratio row is added only when a calibration exists, so list_BiZhi_Sign can hold
                 // fewer rows than list_MeasureData_Sign. Its rows need not line up with the
@@ -296,8 +295,8 @@ public partial class FormDebug : BaseForm
 
         if (await GlobalClass.RefractometerInstance.Refractometer.SendMeasureAndJiaoZhun(85))
         {
-            list_AirCalibrationData_Dark.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData((int)GlobalClass.RefractometerInstance.PixelNum, 8));
-            list_AirCalibrationData_Sign.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData((int)GlobalClass.RefractometerInstance.PixelNum, 9));
+            list_AirCalibrationData_Dark.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData(GlobalClass.RefractometerInstance.PixelNum, 8));
+            list_AirCalibrationData_Sign.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData(GlobalClass.RefractometerInstance.PixelNum, 9));
         }
         else
         {
@@ -376,8 +375,8 @@ public partial class FormDebug : BaseForm
 
                 if (await GlobalClass.RefractometerInstance.Refractometer.SendMeasureAndJiaoZhun(0))
                 {
-                    list_MeasureData_Dark.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData((int)GlobalClass.RefractometerInstance.PixelNum, 8));
-                    list_MeasureData_Sign.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData((int)GlobalClass.RefractometerInstance.PixelNum, 9));
+                    list_MeasureData_Dark.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData(GlobalClass.RefractometerInstance.PixelNum, 8));
+                    list_MeasureData_Sign.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData(GlobalClass.RefractometerInstance.PixelNum, 9));
 
                     var fArray = new float[GlobalClass.RefractometerInstance.PixelNum];
                     if (list_AirCalibrationData_Sign.Count != 0)
@@ -458,8 +457,7 @@ public partial class FormDebug : BaseForm
             }
 
             chartControl1.Series.Clear();
-            var num = this.list_MeasureData_Sign.Count();
-            this.lb_YiCeLiangNum.Text = num.ToString();
+            this.lb_YiCeLiangNum.Text = this.list_MeasureData_Sign.Count().ToString();
 
 
             chartControl1.Series.Add(new Series("", ViewType.Line));
@@ -671,8 +669,7 @@ public partial class FormDebug : BaseForm
         // The chart is cleared and only the checked curves are attached. Every caller passes
         // chartControl1, which is the control cleared here.
         chartControl1.Series.Clear();
-        var num = this.list_MeasureData_Sign.Count();
-        this.lb_YiCeLiangNum.Text = num.ToString();
+        this.lb_YiCeLiangNum.Text = this.list_MeasureData_Sign.Count().ToString();
 
         var IsDisplayAnDianLiu = check_AnDianLiu.Checked;
         var IsDisplayXinHao = check_XinHao.Checked;
@@ -1076,8 +1073,8 @@ public partial class FormDebug : BaseForm
             // measurement lists as a normal measurement.
             if (await GlobalClass.RefractometerInstance.Refractometer.SendMeasureAndJiaoZhun(2))
             {
-                list_MeasureData_Dark.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData((int)GlobalClass.RefractometerInstance.PixelNum, 8));
-                list_MeasureData_Sign.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData((int)GlobalClass.RefractometerInstance.PixelNum, 9));
+                list_MeasureData_Dark.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData(GlobalClass.RefractometerInstance.PixelNum, 8));
+                list_MeasureData_Sign.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData(GlobalClass.RefractometerInstance.PixelNum, 9));
                 var fArray = new float[GlobalClass.RefractometerInstance.PixelNum];
                 if (list_AirCalibrationData_Sign.Count != 0)
                 {
