@@ -241,7 +241,7 @@ public partial class FormDebug : BaseForm
                 // in step, one row per successful measurement.
                 list_MeasureData_Dark.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData(GlobalClass.RefractometerInstance.PixelNum, 8));
                 list_MeasureData_Sign.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData(GlobalClass.RefractometerInstance.PixelNum, 9));
-                var fArray = new float[GlobalClass.RefractometerInstance.PixelNum];
+                var ratios = new float[GlobalClass.RefractometerInstance.PixelNum];
                 // A ratio row is added only when a calibration exists, so list_BiZhi_Sign can hold
                 // fewer rows than list_MeasureData_Sign. Its rows need not line up with the
                 // measurement rows by index.
@@ -253,15 +253,15 @@ public partial class FormDebug : BaseForm
                         // runs in decimal. A pixel is only divided when both values are non-zero, so a
                         // zero calibration or measured value leaves 0 in the ratio. For example, 1200
                         // measured over 800 calibration gives 1.5.
-                        var d1 = decimal.Parse(list_AirCalibrationData_Sign.LastOrDefault()[i].ToString());
-                        var d2 = decimal.Parse(list_MeasureData_Sign.LastOrDefault()[i].ToString());
-                        if (d1 != 0 && d2 != 0)
+                        var cali = decimal.Parse(list_AirCalibrationData_Sign.LastOrDefault()[i].ToString());
+                        var measure = decimal.Parse(list_MeasureData_Sign.LastOrDefault()[i].ToString());
+                        if (cali != 0 && measure != 0)
                         {
-                            fArray[i] = (float)(d2 / d1);
+                            ratios[i] = (float)(measure / cali);
                         }
                     }
 
-                    this.list_BiZhi_Sign.Add(fArray);
+                    this.list_BiZhi_Sign.Add(ratios);
                 }
             }
             else
@@ -378,20 +378,20 @@ public partial class FormDebug : BaseForm
                     list_MeasureData_Dark.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData(GlobalClass.RefractometerInstance.PixelNum, 8));
                     list_MeasureData_Sign.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData(GlobalClass.RefractometerInstance.PixelNum, 9));
 
-                    var fArray = new float[GlobalClass.RefractometerInstance.PixelNum];
+                    var ratios = new float[GlobalClass.RefractometerInstance.PixelNum];
                     if (list_AirCalibrationData_Sign.Count != 0)
                     {
                         for (var j = 0; j < GlobalClass.RefractometerInstance.PixelNum; j++)
                         {
-                            var d1 = decimal.Parse(list_AirCalibrationData_Sign.LastOrDefault()[j].ToString());
-                            var d2 = decimal.Parse(list_MeasureData_Sign.LastOrDefault()[j].ToString());
-                            if (d1 != 0 && d2 != 0)
+                            var cali = decimal.Parse(list_AirCalibrationData_Sign.LastOrDefault()[j].ToString());
+                            var measure = decimal.Parse(list_MeasureData_Sign.LastOrDefault()[j].ToString());
+                            if (cali != 0 && measure != 0)
                             {
-                                fArray[j] = (float)(d2 / d1);
+                                ratios[j] = (float)(measure / cali);
                             }
                         }
 
-                        list_BiZhi_Sign.Add(fArray);
+                        list_BiZhi_Sign.Add(ratios);
                     }
                 }
                 RefreshPointChart();
@@ -550,11 +550,11 @@ public partial class FormDebug : BaseForm
                         {
                             chartSeriesRatio.SignalData.DataArray[i] = (float)(measure / cali);
                         }
-                        var califor = decimal.Parse(list_AirCalibrationData_Dark.LastOrDefault()[i].ToString());
-                        var measurefor = decimal.Parse(list_MeasureData_Dark.LastOrDefault()[i].ToString());
-                        if (califor != 0 && measurefor != 0)
+                        var caliDark = decimal.Parse(list_AirCalibrationData_Dark.LastOrDefault()[i].ToString());
+                        var measureDark = decimal.Parse(list_MeasureData_Dark.LastOrDefault()[i].ToString());
+                        if (caliDark != 0 && measureDark != 0)
                         {
-                            chartSeriesRatio.DarkData.DataArray[i] = (float)(measurefor / califor);
+                            chartSeriesRatio.DarkData.DataArray[i] = (float)(measureDark / caliDark);
                         }
                     }
 
@@ -642,11 +642,11 @@ public partial class FormDebug : BaseForm
                     {
                         chartSeriesRatio.SignalData.DataArray[i] = (float)(measure / cali);
                     }
-                    var califor = decimal.Parse(list_AirCalibrationData_Dark.LastOrDefault()[i].ToString());
-                    var measurefor = decimal.Parse(list_MeasureData_Dark.LastOrDefault()[i].ToString());
-                    if (califor != 0 && measurefor != 0)
+                    var caliDark = decimal.Parse(list_AirCalibrationData_Dark.LastOrDefault()[i].ToString());
+                    var measureDark = decimal.Parse(list_MeasureData_Dark.LastOrDefault()[i].ToString());
+                    if (caliDark != 0 && measureDark != 0)
                     {
-                        chartSeriesRatio.DarkData.DataArray[i] = (float)(measurefor / califor);
+                        chartSeriesRatio.DarkData.DataArray[i] = (float)(measureDark / caliDark);
                     }
                 }
                 chartSeriesRatio.SignalData.FillPoints();
@@ -797,10 +797,10 @@ public partial class FormDebug : BaseForm
     {
         // The count label serves as the counter, and 0 means nothing to remove. Only the last
         // measurement row pair is removed, and the ratio list is not touched.
-        var num = int.Parse(lb_YiCeLiangNum.Text);
-        if (num != 0)
+        var measuredCount = int.Parse(lb_YiCeLiangNum.Text);
+        if (measuredCount != 0)
         {
-            num--;
+            measuredCount--;
         }
         else
         {
@@ -808,7 +808,7 @@ public partial class FormDebug : BaseForm
         }
         list_MeasureData_Dark.RemoveAt(list_MeasureData_Dark.Count - 1);
         list_MeasureData_Sign.RemoveAt(list_MeasureData_Sign.Count - 1);
-        this.lb_YiCeLiangNum.Text = num.ToString();
+        this.lb_YiCeLiangNum.Text = measuredCount.ToString();
         this.RefreshPointChart();
     }
 
@@ -1075,20 +1075,20 @@ public partial class FormDebug : BaseForm
             {
                 list_MeasureData_Dark.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData(GlobalClass.RefractometerInstance.PixelNum, 8));
                 list_MeasureData_Sign.Add(await GlobalClass.RefractometerInstance.Refractometer.ReadMeasuringData(GlobalClass.RefractometerInstance.PixelNum, 9));
-                var fArray = new float[GlobalClass.RefractometerInstance.PixelNum];
+                var ratios = new float[GlobalClass.RefractometerInstance.PixelNum];
                 if (list_AirCalibrationData_Sign.Count != 0)
                 {
                     for (var i = 0; i < GlobalClass.RefractometerInstance.PixelNum; i++)
                     {
-                        var d1 = decimal.Parse(list_AirCalibrationData_Sign.LastOrDefault()[i].ToString());
-                        var d2 = decimal.Parse(list_MeasureData_Sign.LastOrDefault()[i].ToString());
-                        if (d1 != 0 && d2 != 0)
+                        var cali = decimal.Parse(list_AirCalibrationData_Sign.LastOrDefault()[i].ToString());
+                        var measure = decimal.Parse(list_MeasureData_Sign.LastOrDefault()[i].ToString());
+                        if (cali != 0 && measure != 0)
                         {
-                            fArray[i] = (float)(d2 / d1);
+                            ratios[i] = (float)(measure / cali);
                         }
                     }
 
-                    this.list_BiZhi_Sign.Add(fArray);
+                    this.list_BiZhi_Sign.Add(ratios);
                 }
             }
             else
@@ -1173,11 +1173,11 @@ public partial class FormDebug : BaseForm
                 var dark_list = await GlobalClass.RefractometerInstance.Refractometer.ReadNullCalibrationData(10);
                 var signal_list_Top = await GlobalClass.RefractometerInstance.Refractometer.ReadNullCalibrationData(11);
                 var signal_list_Bottom = await GlobalClass.RefractometerInstance.Refractometer.ReadNullCalibrationData(12);
-                var signal_list_ = signal_list_Top.Concat(signal_list_Bottom);
+                var signal_list = signal_list_Top.Concat(signal_list_Bottom);
                 // Each value is narrowed to short by a cast. Values outside the short range wrap
                 // instead of raising an error.
                 this.list_AirCalibrationData_Dark.Add(Array.ConvertAll(dark_list, item => (short)item));
-                this.list_AirCalibrationData_Sign.Add(Array.ConvertAll(signal_list_.ToArray(), item => (short)item));
+                this.list_AirCalibrationData_Sign.Add(Array.ConvertAll(signal_list.ToArray(), item => (short)item));
             }
             else
             {
