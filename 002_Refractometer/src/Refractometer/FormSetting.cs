@@ -232,7 +232,7 @@ namespace Refractometer
                 StructYiQiPara yiqipara = await RefractometerInstance.Refractometer.ReadYiQiPara();
 
                 //通讯接口
-                string str = ConvertBinToBinary(yiqipara.communicationType.ToString());
+                string str = ConvertDecToBinary(yiqipara.communicationType.ToString());
 
                 if (str.Substring(0, 1) == "1")
                 {
@@ -346,12 +346,12 @@ namespace Refractometer
 
 
         //二进制数据转换
-        private static string ConvertBinToBinary(string hexValue)
+        private static string ConvertDecToBinary(string decimalText)
         {
             // The input is a decimal number as text. PadLeft keeps the result exactly 8
             // characters, so fixed Substring positions always address the same bit. For example,
             // "8" becomes "00001000".
-            int decValue = Convert.ToInt32(hexValue);
+            int decValue = Convert.ToInt32(decimalText);
             string binaryValue = Convert.ToString(decValue, 2).PadLeft(8, '0');
 
             return binaryValue;
@@ -449,7 +449,7 @@ namespace Refractometer
                 // from the stored byte as on the instrument read (RS232 if bit 7 is set, else
                 // RS485), and the 4mA and 20mA fields take the stored values.
                 radioOutPutType.SelectedIndex = 0;
-                rg_TongXunJieKou.SelectedIndex = ConvertBinToBinary(Xmls.GlobalSettings.ApplySetting.communicationType.ToString()).Substring(0, 1) == "1" ? 0 : 1;
+                rg_TongXunJieKou.SelectedIndex = ConvertDecToBinary(Xmls.GlobalSettings.ApplySetting.communicationType.ToString()).Substring(0, 1) == "1" ? 0 : 1;
 
 
                 tb_4mA.EditValue = Xmls.GlobalSettings.ApplySetting.DigitalQuantity_4mA;
