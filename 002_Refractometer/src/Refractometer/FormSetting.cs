@@ -71,7 +71,7 @@ namespace Refractometer
                 else { ms = (int)tb_ShiJianJianGe.Value; }
 
                 // 构建结构体对象
-                StructYiQiPara p = new StructYiQiPara()
+                StructYiQiPara yiqipara = new StructYiQiPara()
                 {
                     TimeInterval = ms,
                     TriggerMode = (byte)cb_ChuFaType.SelectedIndex,
@@ -85,7 +85,7 @@ namespace Refractometer
                     OutPutType = (byte)radioOutPutType.SelectedIndex
                 };
                 //发送参数
-                if (!await RefractometerInstance.Refractometer.SendYiQiPara(p))
+                if (!await RefractometerInstance.Refractometer.SendYiQiPara(yiqipara))
                 {
                     ShowMessage(Globalization.MultiLanguage.ToMultiLanguage("设置失败"));
                     return;
@@ -232,19 +232,19 @@ namespace Refractometer
                 StructYiQiPara yiqipara = await RefractometerInstance.Refractometer.ReadYiQiPara();
 
                 //通讯接口
-                string str = ConvertDecToBinary(yiqipara.communicationType.ToString());
+                string communicationBits = ConvertDecToBinary(yiqipara.communicationType.ToString());
 
-                if (str.Substring(0, 1) == "1")
+                if (communicationBits.Substring(0, 1) == "1")
                 {
                     rg_TongXunJieKou.SelectedIndex = 0;
                 }
-                if (str.Substring(1, 1) == "1")
+                if (communicationBits.Substring(1, 1) == "1")
                 {
                     rg_TongXunJieKou.SelectedIndex = 1;
                 }
 
 
-                if (str.Substring(4, 1) == "1")
+                if (communicationBits.Substring(4, 1) == "1")
                 {
                     rg_TongXunJieKou_USB.SelectedIndex = 0;
                 }
@@ -295,41 +295,41 @@ namespace Refractometer
                 // skipped and a coefficient of 1 is left out. Each term ends in '+', and the last
                 // character is dropped afterwards. For example, D=2, E=1, F=3 gives "y = 2x²+x+3".
                 // If all terms are zero, the result is "y =".
-                string tem = "y = ";
+                string equation = "y = ";
                 if (par.A != 0)
                 {
-                    tem += par.A == 1 ? "" : par.A.ToString();
-                    tem += "x⁵+";
+                    equation += par.A == 1 ? "" : par.A.ToString();
+                    equation += "x⁵+";
                 }
                 if (par.B != 0)
                 {
-                    tem += par.B == 1 ? "" : par.B.ToString();
-                    tem += "x⁴+";
+                    equation += par.B == 1 ? "" : par.B.ToString();
+                    equation += "x⁴+";
                 }
                 if (par.C != 0)
                 {
-                    tem += par.C == 1 ? "" : par.C.ToString();
-                    tem += "x³+";
+                    equation += par.C == 1 ? "" : par.C.ToString();
+                    equation += "x³+";
                 }
                 if (par.D != 0)
                 {
-                    tem += par.D == 1 ? "" : par.D.ToString();
-                    tem += "x²+";
+                    equation += par.D == 1 ? "" : par.D.ToString();
+                    equation += "x²+";
                 }
                 if (par.E != 0)
                 {
-                    tem += par.E == 1 ? "" : par.E.ToString();
-                    tem += "x+";
+                    equation += par.E == 1 ? "" : par.E.ToString();
+                    equation += "x+";
                 }
                 if (par.F != 0)
                 {
                     // The constant is always written out, even when it is 1, because otherwise
                     // nothing would show for it.
-                    tem += par.F.ToString();
-                    tem += "+";
+                    equation += par.F.ToString();
+                    equation += "+";
                 }
-                tem = tem.Remove(tem.Length - 1, 1);
-                tb_equation.Text = tem;
+                equation = equation.Remove(equation.Length - 1, 1);
+                tb_equation.Text = equation;
                 
                 ShowMessage(Globalization.MultiLanguage.ToMultiLanguage("读取成功"));
 
@@ -502,10 +502,10 @@ namespace Refractometer
         /// <param name="e"></param>
         void Text_KeyPress(object sender, KeyPressEventArgs e)
         {
-            char cignore = e.KeyChar;
+            char keyChar = e.KeyChar;
             // Only digits and control keys such as Backspace get through. Separators and signs are
             // rejected.
-            if (!char.IsDigit(cignore) && !char.IsControl(cignore))
+            if (!char.IsDigit(keyChar) && !char.IsControl(keyChar))
             {
                 e.Handled = true;
             }
@@ -638,50 +638,50 @@ namespace Refractometer
             if (form.ShowDialog() == DialogResult.OK)
             {
 
-                float[] f = form.parms;
-                string tem = "y = ";
+                float[] coefficients = form.parms;
+                string equation = "y = ";
                 // The array is read at indices 0 to 5, so it must have at least six entries. Index
                 // 0 is x⁵ and index 5 is the constant. The formatting rules are the same as when
                 // reading from the instrument.
                 for (int i = 0; i < 6; i++)
                 {
 
-                    if (f[i] != 0)
+                    if (coefficients[i] != 0)
                     {
 
                         switch (i)
                         {
                             case 0:
-                                tem += f[i] == 1 ? "" : f[i].ToString();
-                                tem += "x⁵+";
+                                equation += coefficients[i] == 1 ? "" : coefficients[i].ToString();
+                                equation += "x⁵+";
                                 break;
                             case 1:
-                                tem += f[i] == 1 ? "" : f[i].ToString();
-                                tem += "x⁴+";
+                                equation += coefficients[i] == 1 ? "" : coefficients[i].ToString();
+                                equation += "x⁴+";
                                 break;
                             case 2:
-                                tem += f[i] == 1 ? "" : f[i].ToString();
-                                tem += "x³+";
+                                equation += coefficients[i] == 1 ? "" : coefficients[i].ToString();
+                                equation += "x³+";
                                 break;
                             case 3:
-                                tem += f[i] == 1 ? "" : f[i].ToString();
-                                tem += "x²+";
+                                equation += coefficients[i] == 1 ? "" : coefficients[i].ToString();
+                                equation += "x²+";
                                 break;
                             case 4:
-                                tem += f[i] == 1 ? "" : f[i].ToString();
-                                tem += "x+";
+                                equation += coefficients[i] == 1 ? "" : coefficients[i].ToString();
+                                equation += "x+";
                                 break;
                             case 5:
-                                tem += f[i].ToString();
-                                tem += "+";
+                                equation += coefficients[i].ToString();
+                                equation += "+";
                                 break;
                         }
                     }
 
                 }
                 // Removes the '+' that trails the last term.
-                tem = tem.Remove(tem.Length - 1, 1);
-                tb_equation.Text = tem;
+                equation = equation.Remove(equation.Length - 1, 1);
+                tb_equation.Text = equation;
 
             }
         }
