@@ -65,7 +65,7 @@ namespace Refractometer.Cmd
                 byte[] buf = new byte[SendLength];
                 buf[0] = 0x11;
                 buf[1] = 0x28;
-                buf[2] = 0x3c;//60位固定长度
+                buf[2] = (byte)SendLength;//60位固定长度
                 buf[3] = 0;//低位
                 buf[4] = 0;//高位
                 buf[5] = (byte)i;//口令

@@ -62,7 +62,7 @@ namespace Refractometer.Cmd
                 byte[] buf = new byte[SendLength];
                 buf[0] = 0xAA;
                 buf[1] = 0x55;
-                buf[2] = 0x3c;
+                buf[2] = (byte)SendLength;
                 buf[3] = 0;
                 buf[4] = 0;
                 buf[5] = 0x01;

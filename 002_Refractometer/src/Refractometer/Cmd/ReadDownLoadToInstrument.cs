@@ -67,7 +67,7 @@ namespace Refractometer.Cmd
                 byte[] buf = new byte[SendLength];
                 buf[0] = 0xAA;
                 buf[1] = 0x08;
-                buf[2] = 0x3c;//60位固定长度
+                buf[2] = (byte)SendLength;//60位固定长度
                 buf[3] = 0;//低位
                 // The material type is cast to byte, so values above 255 wrap.
                 buf[4] =(byte) wuzhitype;//高位1未质检2变压器3煤油
@@ -80,7 +80,7 @@ namespace Refractometer.Cmd
             byte[] buf0 = new byte[SendLength];
             buf0[0] = 0xAA;
             buf0[1] = 0x08;
-            buf0[2] = 0x3c;//60位固定长度
+            buf0[2] = (byte)SendLength;//60位固定长度
             buf0[3] = 0;//低位
             buf0[4] = (byte)wuzhitype;//高位1未质检2变压器3煤油
             // After the numbered requests, a frame with index 0xFF is sent. It keeps the same

@@ -46,7 +46,7 @@ namespace Refractometer.Cmd
             byte[] buf = new byte[SendLength];
             buf[0] = 0x11;
             buf[1] = 0x14;
-            buf[2] = 0x3c;
+            buf[2] = (byte)SendLength;
             buf[3] = 0;
             buf[4] = (byte)wuzhitype;
             buf[SendLength - 2] = 0xff;

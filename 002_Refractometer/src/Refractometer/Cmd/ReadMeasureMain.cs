@@ -52,7 +52,7 @@ namespace Refractometer.Cmd
             byte[] buf = new byte[SendLength];
             buf[0] = 0x11;
             buf[1] = 0x07;
-            buf[2] = 0x3c;//SOH开始标志，单位：3c（60）
+            buf[2] = (byte)SendLength;//SOH开始标志，单位：3c（60）
             // The measure type goes in byte 3 as a byte, so it must stay within 0 to 255.
             buf[3] = (byte)MeasureType;
             buf[SendLength - 2] = 0xff;

@@ -55,7 +55,7 @@ namespace Refractometer.Cmd
             byte[] buf = new byte[SendLength];
             buf[0] = 0x11;
             buf[1] = 0x26;
-            buf[2] = 0x3c;
+            buf[2] = (byte)SendLength;
             // All bytes between byte 2 and the end marker are left at zero for this request.
             buf[SendLength - 2] = 0xff;
             buf[SendLength - 1] = CmdHelper.Sum(buf);

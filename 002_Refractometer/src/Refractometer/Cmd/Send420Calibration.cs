@@ -49,7 +49,7 @@ namespace Refractometer.Cmd
                 byte[] buf = new byte[SendLength];
                 buf[0] = 0x11;
                 buf[1] = 0x31;
-                buf[2] = 0x3c;
+                buf[2] = (byte)SendLength;
                 buf[3] = 0x00;
                 buf[4] = 0x00;
                 // The sequence index is stored as a byte, so only 256 chunks can be numbered
@@ -63,7 +63,7 @@ namespace Refractometer.Cmd
             byte[] buf0 = new byte[SendLength];
             buf0[0] = 0x11;
             buf0[1] = 0x31;
-            buf0[2] = 0x3c;
+            buf0[2] = (byte)SendLength;
             buf0[3] = 0x00;
             buf0[4] = 0x00;
             // Sequence value 0xFF marks the end frame, which carries no data.

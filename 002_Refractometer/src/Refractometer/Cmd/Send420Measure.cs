@@ -41,7 +41,7 @@ namespace Refractometer.Cmd
             byte[] buf = new byte[SendLength];
             buf[0] = 0x11;
             buf[1] = 0x30;
-            buf[2] = 0x3c;
+            buf[2] = (byte)SendLength;
             buf[3] = 0x00;
             buf[4] = 0x00;
             // The key is copied little-endian into bytes 5 to 8, after the header and length

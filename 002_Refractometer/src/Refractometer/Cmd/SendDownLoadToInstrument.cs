@@ -63,7 +63,7 @@ namespace Refractometer.Cmd
                 buf[0] = 0xaa;
                 buf[1] = 0x07;
                 //长度
-                buf[2] = 60;
+                buf[2] = (byte)SendLength;
                 // The parameter type, 1 for standard and 2 for special per the struct's comment,
                 // is sent in every frame.
                 buf[4] = cal_para.type;
@@ -81,7 +81,7 @@ namespace Refractometer.Cmd
             lastbuf[0] = 0xaa;
             lastbuf[1] = 0x07;
             //长度
-            lastbuf[2] = 60;
+            lastbuf[2] = (byte)SendLength;
             lastbuf[4] = cal_para.type;
             lastbuf[5] = 255;
             lastbuf[SendLength - 2] = 0xff;

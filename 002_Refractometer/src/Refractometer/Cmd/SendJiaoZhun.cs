@@ -34,7 +34,7 @@ namespace Refractometer.Cmd
             byte[] buf = new byte[SendLength];
             buf[0] = 0x11;
             buf[1] = 0x05;
-            buf[2] = 0x3c;
+            buf[2] = (byte)SendLength;
             buf[3] = 0x00;
             buf[SendLength - 2] = 0xff;
             buf[SendLength - 1] = Utils.CmdHelper.Sum(buf);

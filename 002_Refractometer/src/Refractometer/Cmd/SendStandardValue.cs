@@ -46,7 +46,7 @@ namespace Refractometer.Cmd
                 byte[] buf = new byte[SendLength];
                 buf[0] = 0x11;
                 buf[1] = 0x2b;
-                buf[2] = 0x3c;
+                buf[2] = (byte)SendLength;
                 buf[3] = 0x00;
                 buf[4] = 0x00;
                 buf[5] = (byte)i;
@@ -58,7 +58,7 @@ namespace Refractometer.Cmd
             byte[] buf0 = new byte[SendLength];
             buf0[0] = 0x11;
             buf0[1] = 0x2b;
-            buf0[2] = 0x3c;
+            buf0[2] = (byte)SendLength;
             buf0[3] = 0x00;
             buf0[4] = 0x00;
             // The index 0xFF tells the device the upload is complete. The end frame must stay

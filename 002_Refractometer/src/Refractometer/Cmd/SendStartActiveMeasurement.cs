@@ -46,7 +46,7 @@ namespace Refractometer.Cmd
             buf[0] = 0x11;
             buf[1] = 0x16;
             //长度
-            buf[2] = 0x3c;
+            buf[2] = (byte)SendLength;
             // The marker must be in place before the sum is taken.
             buf[SendLength - 2] = 0xff;
             buf[SendLength - 1] = CmdHelper.Sum(buf);

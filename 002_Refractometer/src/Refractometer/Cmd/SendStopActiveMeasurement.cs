@@ -45,7 +45,7 @@ namespace Refractometer.Cmd
             buf[0] = 0x11;
             buf[1] = 0x18;
             //长度
-            buf[2] = 0x3c;
+            buf[2] = (byte)SendLength;
             // The marker is written before the checksum so it is included.
             buf[SendLength - 2] = 0xff;
             buf[SendLength - 1] = CmdHelper.Sum(buf);
