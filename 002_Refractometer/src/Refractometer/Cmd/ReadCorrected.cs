@@ -53,9 +53,9 @@ namespace Refractometer.Cmd
         {
             // One request is sent per 52-byte chunk, with the count rounded up.
             int structSize = Marshal.SizeOf(typeof(ERROR_COMPENSATION));
-            bool flag = structSize % 52 == 0;
+            bool isWhole = structSize % 52 == 0;
             structSize /= 52;
-            if (!flag)
+            if (!isWhole)
             {
                 structSize++;
             }

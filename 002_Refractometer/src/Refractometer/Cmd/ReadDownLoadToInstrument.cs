@@ -55,9 +55,9 @@ namespace Refractometer.Cmd
         internal override List<byte[]> Send()
         {
             int structSize = Marshal.SizeOf(typeof(CAL_PARA));
-            bool flag = structSize % 52 == 0;
+            bool isWhole = structSize % 52 == 0;
             structSize /= 52;
-            if (!flag)
+            if (!isWhole)
             {
                 structSize++;
             }

@@ -53,9 +53,9 @@ namespace Refractometer.Cmd
         {
             int structSize = Marshal.SizeOf(typeof(StructStandardValue));
             // The request count rounds the struct size up over 52, so 105 bytes needs 3 requests.
-            bool flag = structSize % 52 == 0;
+            bool isWhole = structSize % 52 == 0;
             structSize /= 52;
-            if (!flag)
+            if (!isWhole)
             {
                 structSize++;
             }
