@@ -50,7 +50,7 @@ namespace Refractometer.Cmd
                 buf[3] = 0x00;
                 buf[4] = 0x00;
                 buf[5] = (byte)i;
-                bufs[i].CopyTo((Array)buf, 6);
+                bufs[i].CopyTo(buf, 6);
                 buf[SendLength - 2] = 0xff;
                 buf[SendLength - 1] = CmdHelper.Sum(buf);
                 structBytes.Add(buf);
