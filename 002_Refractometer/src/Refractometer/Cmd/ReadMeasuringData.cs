@@ -37,27 +37,27 @@ namespace Refractometer.Cmd
 
         internal override short[] Handle(List<byte> buf)
         {
-            short[] ReceiveData = new short[_PixelNum];
+            short[] samples = new short[_PixelNum];
             ReceivedData.AddRange(buf.Skip(4).Take(32));
             // Until all _PixelNum times 2 bytes have arrived, an array of zeros is returned.
             if (ReceivedData.Count >= _PixelNum * 2)
             {
                 byte[] data = ReceivedData.ToArray();
-                for (int i = 0; i < ReceiveData.Count(); i++)
+                for (int i = 0; i < samples.Count(); i++)
                 {
-                    ReceiveData[i] = BitConverter.ToInt16(data, i * 2);
+                    samples[i] = BitConverter.ToInt16(data, i * 2);
                 }
             }
-            return ReceiveData;
+            return samples;
         }
 
         internal override List<byte[]> Send()
         {
             // The frame count is pixels times 2 divided by 32, rounded up, so 3648 pixels gives
             // 228 frames.
-            var Num = _PixelNum * 2 / 32 + (_PixelNum * 2 % 32 != 0 ? 1 : 0);
+            var frameCount = _PixelNum * 2 / 32 + (_PixelNum * 2 % 32 != 0 ? 1 : 0);
             List<byte[]> structBytes = new List<byte[]>();
-            for (int i = 0; i < Num; i++)
+            for (int i = 0; i < frameCount; i++)
             {
                 byte[] buf = new byte[SendLength];
                 buf[0] = 0x02;

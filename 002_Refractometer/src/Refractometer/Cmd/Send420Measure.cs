@@ -10,11 +10,11 @@ namespace Refractometer.Cmd
     /// </summary>
     internal class Send420Measure : BaseCmd<bool>
     {
-        private uint Buf;
+        private uint Key;
 
         public Send420Measure(uint key)
         {
-            Buf = key;
+            Key = key;
         }
 
         internal override bool Async => false;
@@ -46,7 +46,7 @@ namespace Refractometer.Cmd
             buf[4] = 0x00;
             // The key is copied little-endian into bytes 5 to 8, after the header and length
             // bytes.
-            BitConverter.GetBytes(this.Buf).CopyTo(buf, 5);
+            BitConverter.GetBytes(this.Key).CopyTo(buf, 5);
             buf[SendLength - 2] = 0xff;
             // The sum has to be computed after all other bytes are set. Writing any byte
             // afterwards invalidates it.
