@@ -54,22 +54,21 @@ namespace Refractometer.Entities
         public double[] GetXValueArray(double xValueInterval = 0)
         {
             List<double> list = new List<double>();
-            int num = 0;
-            num = XValueIntervalCount;
+            int intervalCount = XValueIntervalCount;
             // Step is rounded to xAccuracy places, e.g. Min 1.3330, Max 1.3530, 20 intervals gives
             // 0.001.
-            double iValue = Math.Round(((MaxXValue - MinXValue) / num), xAccuracy);
+            double step = Math.Round(((MaxXValue - MinXValue) / intervalCount), xAccuracy);
             //左边留空
-            list.Add(MinXValue - iValue);
+            list.Add(MinXValue - step);
             //正常值
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < intervalCount; i++)
             {
                 // Ticks run from MinXValue up to one step short of MaxXValue; the maximum itself
                 // only appears if it is a raw point.
-                list.Add(Math.Round(MinXValue + i * iValue, xAccuracy));
+                list.Add(Math.Round(MinXValue + i * step, xAccuracy));
             }
             //右边留空
-            list.Add(MaxXValue + iValue);
+            list.Add(MaxXValue + step);
             //信号点和正常值合并 
             //判断是否有相同的信号
             list = list.Union(xRawDataArray.ToList()).ToList();
