@@ -148,24 +148,24 @@ namespace Refractometer.GlobalClass
                     calPara.type = (byte)(double)sheet1.Cells[25, 2].Value;
                     calPara.InstrumentVersion = (byte)(double)sheet1.Cells[26, 2].Value;
                     calPara.name = CmdHelper.String2Bytes(sheet1.Cells[27, 2].Value.ToString(), 30);
-                    byte[] array = new byte[10];
+                    byte[] nums = new byte[10];
                     // Row 28 must hold at least ten comma-separated integers. Fewer throws, and
                     // values above 255 are truncated to a byte.
-                    string[] array2 = sheet1.Cells[28, 2].Value.ToString().Split(',');
+                    string[] numTexts = sheet1.Cells[28, 2].Value.ToString().Split(',');
                     for (int i = 0; i < 10; i++)
                     {
-                        array[i] = (byte)int.Parse(array2[i]);
+                        nums[i] = (byte)int.Parse(numTexts[i]);
                     }
-                    calPara.Num = array;
+                    calPara.Num = nums;
                     calPara.TemperatureNum = (byte)(double)sheet1.Cells[29, 2].Value;
 
                     calPara.Temperature = new float[10];
                     calPara.wendu = new CAL_PARA.Temperature_Values[20];
                     calPara.zheshelv = new CAL_PARA.Temperature_Values[20];
                     calPara.nongdu = new CAL_PARA.Temperature_Values[20];
-                    float[] value1 = new float[20];
-                    float[] value2 = new float[20];
-                    float[] value3 = new float[20];
+                    float[] wenduValues = new float[20];
+                    float[] zheshelvValues = new float[20];
+                    float[] nongduValues = new float[20];
                     for (int j = 0; j < 10; j++)
                     {
                         // A block whose temperature cell is empty is skipped, which leaves its
@@ -178,18 +178,18 @@ namespace Refractometer.GlobalClass
                                 // Empty cells read as 0. For block j the columns are 4j+2
                                 // (temperature), 4j+3 (refractive index) and 4j+4 (concentration);
                                 // for example, block 1 uses columns 6, 7 and 8.
-                                value1[k] = (float)(double)((sheet1.Cells[k + 3, j * 4 + 2].Value == null) ? 0.0 : sheet1.Cells[k + 3, j * 4 + 2].Value);
-                                value2[k] = (float)(double)((sheet1.Cells[k + 3, j * 4 + 3].Value == null) ? 0.0 : sheet1.Cells[k + 3, j * 4 + 3].Value);
-                                value3[k] = (float)(double)((sheet1.Cells[k + 3, j * 4 + 4].Value == null) ? 0.0 : sheet1.Cells[k + 3, j * 4 + 4].Value);
+                                wenduValues[k] = (float)(double)((sheet1.Cells[k + 3, j * 4 + 2].Value == null) ? 0.0 : sheet1.Cells[k + 3, j * 4 + 2].Value);
+                                zheshelvValues[k] = (float)(double)((sheet1.Cells[k + 3, j * 4 + 3].Value == null) ? 0.0 : sheet1.Cells[k + 3, j * 4 + 3].Value);
+                                nongduValues[k] = (float)(double)((sheet1.Cells[k + 3, j * 4 + 4].Value == null) ? 0.0 : sheet1.Cells[k + 3, j * 4 + 4].Value);
                             }
                             // Copies are made because the value buffers are reused for every
                             // block.
                             calPara.wendu[j] = new CAL_PARA.Temperature_Values() { Values = new float[20] };
-                            Array.Copy(value1, calPara.wendu[j].Values, 20);
+                            Array.Copy(wenduValues, calPara.wendu[j].Values, 20);
                             calPara.zheshelv[j] = new CAL_PARA.Temperature_Values() { Values = new float[20] };
-                            Array.Copy(value2, calPara.zheshelv[j].Values, 20);
+                            Array.Copy(zheshelvValues, calPara.zheshelv[j].Values, 20);
                             calPara.nongdu[j] = new CAL_PARA.Temperature_Values() { Values = new float[20] };
-                            Array.Copy(value3, calPara.nongdu[j].Values, 20);
+                            Array.Copy(nongduValues, calPara.nongdu[j].Values, 20);
                         }
                     }
                 }
@@ -227,17 +227,16 @@ namespace Refractometer.GlobalClass
                     sheet1.Cells[27, 1].Value = "物质名称".ToMultiLanguage();
                     sheet1.Cells[27, 2].Value = CmdHelper.Bytes2String(cAL_PARA.name);
                     sheet1.Cells[28, 1].Value = "定标溶液个数".ToMultiLanguage();
-                    string text = "";
-                    byte[] num = cAL_PARA.Num;
-                    foreach (byte b in num)
+                    string numsText = "";
+                    foreach (byte b in cAL_PARA.Num)
                     {
-                        text += b.ToString();
-                        text += ',';
+                        numsText += b.ToString();
+                        numsText += ',';
                     }
                     // Removes the trailing comma. If Num is empty this throws, and the method
                     // returns false.
-                    text = text.Remove(text.Length - 1, 1);
-                    sheet1.Cells[28, 2].Value = text;
+                    numsText = numsText.Remove(numsText.Length - 1, 1);
+                    sheet1.Cells[28, 2].Value = numsText;
                     sheet1.Cells[29, 1].Value = "定标温度个数".ToMultiLanguage();
                     sheet1.Cells[29, 2].Value = cAL_PARA.TemperatureNum;
                     for (int j = 1; j <= 20; j++)
