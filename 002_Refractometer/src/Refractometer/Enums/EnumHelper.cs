@@ -26,8 +26,8 @@ namespace Refractometer.Enums
         {
             if (value == null) return string.Empty;
             FieldInfo info = value.GetType().GetField(value.ToString());
-            object obj = info?.GetCustomAttributes(typeof(DescriptionAttribute), false).FirstOrDefault();
-            return (obj as DescriptionAttribute)?.Description ?? value.ToString();
+            object attribute = info?.GetCustomAttributes(typeof(DescriptionAttribute), false).FirstOrDefault();
+            return (attribute as DescriptionAttribute)?.Description ?? value.ToString();
         }
     }
 

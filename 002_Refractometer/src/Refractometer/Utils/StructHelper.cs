@@ -32,9 +32,9 @@ namespace Refractometer.Utils
             }
             IntPtr structPtr = Marshal.AllocHGlobal(size);
             Marshal.Copy(bytes, 0, structPtr, size);
-            object obj = Marshal.PtrToStructure(structPtr, type);
+            object structObj = Marshal.PtrToStructure(structPtr, type);
             Marshal.FreeHGlobal(structPtr);
-            return obj;
+            return structObj;
         }
     }
 }
