@@ -39,7 +39,7 @@ namespace Refractometer.Entities
         /// </summary>
         public void SetOnChartContol(ChartControl chartControl)
         {
-            Series oldSeries = chartControl.Series.Cast<Series>().FirstOrDefault(s => s.Name?.ToString() == Series.Name);
+            Series oldSeries = chartControl.Series.Cast<Series>().FirstOrDefault(s => s.Name == Series.Name);
             if (oldSeries != null)
             {
                 chartControl.Series.Remove(oldSeries);
