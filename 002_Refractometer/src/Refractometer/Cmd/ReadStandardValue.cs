@@ -53,9 +53,9 @@ namespace Refractometer.Cmd
         {
             int structSize = Marshal.SizeOf(typeof(StructStandardValue));
             // The request count rounds the struct size up over 52, so 105 bytes needs 3 requests.
-            bool flag = structSize % 52 == 0;
+            bool isWhole = structSize % 52 == 0;
             structSize /= 52;
-            if (!flag)
+            if (!isWhole)
             {
                 structSize++;
             }
@@ -65,7 +65,7 @@ namespace Refractometer.Cmd
                 byte[] buf = new byte[SendLength];
                 buf[0] = 0x11;
                 buf[1] = 0x2D;
-                buf[2] = 0x3c;//60位固定长度
+                buf[2] = (byte)SendLength;//60位固定长度
                 buf[3] = 0;//低位
                 buf[4] = 0;//高位
                 buf[5] = (byte)i;//口令

@@ -10,11 +10,11 @@ namespace Refractometer.Cmd
     /// </summary>
     internal class Send420Measure : BaseCmd<bool>
     {
-        private uint Buf;
+        private uint Key;
 
         public Send420Measure(uint key)
         {
-            Buf = key;
+            Key = key;
         }
 
         internal override bool Async => false;
@@ -41,12 +41,12 @@ namespace Refractometer.Cmd
             byte[] buf = new byte[SendLength];
             buf[0] = 0x11;
             buf[1] = 0x30;
-            buf[2] = 0x3c;
+            buf[2] = (byte)SendLength;
             buf[3] = 0x00;
             buf[4] = 0x00;
             // The key is copied little-endian into bytes 5 to 8, after the header and length
             // bytes.
-            BitConverter.GetBytes(this.Buf).CopyTo(buf, 5);
+            BitConverter.GetBytes(this.Key).CopyTo(buf, 5);
             buf[SendLength - 2] = 0xff;
             // The sum has to be computed after all other bytes are set. Writing any byte
             // afterwards invalidates it.
