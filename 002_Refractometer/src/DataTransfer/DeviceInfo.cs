@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text;
 
 namespace DataTransfer {
     /// <summary>
