@@ -73,14 +73,14 @@ namespace DataTransfer {
             if (DevType == em_DevType.Com)
             {
                 PortName = "COM1";
-                int ss = name.IndexOf("COM");
-                if (ss >= 0)
+                int pos = name.IndexOf("COM");
+                if (pos >= 0)
                 {
-                    ss += 3;
+                    pos += 3;
                     String n = "";
-                    while ((ss < name.Length) && (name[ss] >= '0') && (name[ss] <= '9'))
+                    while ((pos < name.Length) && (name[pos] >= '0') && (name[pos] <= '9'))
                     {
-                        n += name[ss++];
+                        n += name[pos++];
                     }
                     if (n.Length > 0)
                     {
