@@ -134,9 +134,9 @@ namespace DataTransfer {
                     // array.
                     if (n1 > 15) break;
                 }
-                string sss = enc.GetString(di.刻线1, 0, n1);
+                string scaleName = enc.GetString(di.刻线1, 0, n1);
                 ScaleInfo si = new ScaleInfo((Int32)温度补偿温度范围模式, 0);
-                si.刻线名称 = sss;
+                si.刻线名称 = scaleName;
                 有效刻线.Add(si);
             }
             else
@@ -151,9 +151,9 @@ namespace DataTransfer {
                 {
                     if (n1 > 15) break;
                 }
-                string sss = enc.GetString(di.刻线2, 0, n1);
+                string scaleName = enc.GetString(di.刻线2, 0, n1);
                 ScaleInfo si = new ScaleInfo((Int32)温度补偿温度范围模式, 1);
-                si.刻线名称 = sss;
+                si.刻线名称 = scaleName;
                 有效刻线.Add(si);
             }
             else
@@ -167,9 +167,9 @@ namespace DataTransfer {
                 {
                     if (n1 > 15) break;
                 }
-                string sss = enc.GetString(di.刻线3, 0, n1);
+                string scaleName = enc.GetString(di.刻线3, 0, n1);
                 ScaleInfo si = new ScaleInfo((Int32)温度补偿温度范围模式, 2);
-                si.刻线名称 = sss;
+                si.刻线名称 = scaleName;
                 有效刻线.Add(si);
             }
             else
@@ -183,9 +183,9 @@ namespace DataTransfer {
                 {
                     if (n1 > 15) break;
                 }
-                string sss = enc.GetString(di.刻线4, 0, n1);
+                string scaleName = enc.GetString(di.刻线4, 0, n1);
                 ScaleInfo si = new ScaleInfo((Int32)温度补偿温度范围模式, 3);
-                si.刻线名称 = sss;
+                si.刻线名称 = scaleName;
                 有效刻线.Add(si);
             }
             else
@@ -199,9 +199,9 @@ namespace DataTransfer {
                 {
                     if (n1 > 15) break;
                 }
-                string sss = enc.GetString(di.刻线5, 0, n1);
+                string scaleName = enc.GetString(di.刻线5, 0, n1);
                 ScaleInfo si = new ScaleInfo((Int32)温度补偿温度范围模式, 4);
-                si.刻线名称 = sss;
+                si.刻线名称 = scaleName;
                 有效刻线.Add(si);
             }
             else
@@ -215,9 +215,9 @@ namespace DataTransfer {
                 {
                     if (n1 > 15) break;
                 }
-                string sss = enc.GetString(di.刻线6, 0, n1);
+                string scaleName = enc.GetString(di.刻线6, 0, n1);
                 ScaleInfo si = new ScaleInfo((Int32)温度补偿温度范围模式, 5);
-                si.刻线名称 = sss;
+                si.刻线名称 = scaleName;
                 有效刻线.Add(si);
             }
             else
@@ -231,9 +231,9 @@ namespace DataTransfer {
                 {
                     if (n1 > 15) break;
                 }
-                string sss = enc.GetString(di.刻线7, 0, n1);
+                string scaleName = enc.GetString(di.刻线7, 0, n1);
                 ScaleInfo si = new ScaleInfo((Int32)温度补偿温度范围模式, 6);
-                si.刻线名称 = sss;
+                si.刻线名称 = scaleName;
                 有效刻线.Add(si);
             }
             else
@@ -247,9 +247,9 @@ namespace DataTransfer {
                 {
                     if (n1 > 15) break;
                 }
-                string sss = enc.GetString(di.刻线8, 0, n1);
+                string scaleName = enc.GetString(di.刻线8, 0, n1);
                 ScaleInfo si = new ScaleInfo((Int32)温度补偿温度范围模式, 7);
-                si.刻线名称 = sss;
+                si.刻线名称 = scaleName;
                 有效刻线.Add(si);
             }
             else
@@ -263,9 +263,9 @@ namespace DataTransfer {
                 {
                     if (n1 > 15) break;
                 }
-                string sss = enc.GetString(di.刻线9, 0, n1);
+                string scaleName = enc.GetString(di.刻线9, 0, n1);
                 ScaleInfo si = new ScaleInfo((Int32)温度补偿温度范围模式, 8);
-                si.刻线名称 = sss;
+                si.刻线名称 = scaleName;
                 有效刻线.Add(si);
             }
             else
@@ -279,9 +279,9 @@ namespace DataTransfer {
                 {
                     if (n1 > 15) break;
                 }
-                string sss = enc.GetString(di.刻线10, 0, n1);
+                string scaleName = enc.GetString(di.刻线10, 0, n1);
                 ScaleInfo si = new ScaleInfo((Int32)温度补偿温度范围模式, 9);
-                si.刻线名称 = sss;
+                si.刻线名称 = scaleName;
                 有效刻线.Add(si);
             }
             else
