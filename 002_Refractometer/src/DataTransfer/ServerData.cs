@@ -6,10 +6,9 @@ namespace DataTransfer
     public enum ServerDataType
     {
         ScaleInfo,
-        // Constant raises ScaleInfo when the scale list arrives; uc_Device_Scale waits for it as 刻线
-        // and uc_Scale_Server as seudo, so both names stand for that same arrival.
+        // Constant raises ScaleInfo when the scale list arrives; uc_Device_Scale waits for it as 刻线,
+        // so that name stands for the same arrival.
         刻线 = ScaleInfo,
-        seudo = ScaleInfo,
         web_user_setRange,
         user_SaveDataNames
     }

@@ -79,8 +79,8 @@ namespace DataTransfer.myControl
         {
             try
             {
-                // Only the seudo data type refreshes this list. Other completions are ignored.
-                if (type == ServerDataType.seudo)
+                // Only the ScaleInfo data type refreshes this list. Other completions are ignored.
+                if (type == ServerDataType.ScaleInfo)
                 {
                     LoadScaleLibrary();
                 }
