@@ -65,7 +65,6 @@ namespace DataTransfer
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            Color edge = this.BorderColor;
             // Drawn after the base paint, so the border sits over the background, inside
             // ClientRectangle.
             ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle,
