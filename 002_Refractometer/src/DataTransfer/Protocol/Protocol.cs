@@ -65,7 +65,7 @@ namespace DataTransfer.Protocol
             {
                 // The total size is the fixed 14-byte frame plus one extra payload byte, because
                 // the read commands carry a three-byte code at bytes 6 to 8.
-                case ProtocolType.参数查询: send = new byte[15]; send[6] = 0x43; send[7] = 0x52;send[8] = 0x50;; break;
+                case ProtocolType.参数查询: send = new byte[15]; send[6] = 0x43; send[7] = 0x52;send[8] = 0x50; break;
                 case ProtocolType.刻线读取: 
                     send = new byte[16]; 
                     send[6] = 0x43; send[7] = 0x52; send[8] = 0x53; 
