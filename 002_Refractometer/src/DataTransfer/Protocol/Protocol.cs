@@ -316,8 +316,7 @@ namespace DataTransfer.Protocol
                         // at 8 to 10, are returned as an ASCII string.
                         if (buf.Length == 14+ 3)
                         {
-                            string info = Encoding.ASCII.GetString(buf, 8, 3);
-                            ret = info;
+                            ret = Encoding.ASCII.GetString(buf, 8, 3);
                             return ProtocolType.校准;
                         }
                     }
