@@ -316,12 +316,6 @@ namespace DataTransfer.myControl
         {
             try
             {
-                TimeZoneInfo timeZoneDE=null;
-                try
-                {
-                    timeZoneDE = TimeZoneInfo.FindSystemTimeZoneById("China Standard Time");
-                }catch(Exception){}
-
                 this.listView1.Items.Clear();
                 
                 int n = 0;
