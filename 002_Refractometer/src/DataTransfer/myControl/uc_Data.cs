@@ -193,12 +193,12 @@ namespace DataTransfer.myControl
         {
             try
             {
-                TimeZoneInfo timeZoneDE=null;
+                TimeZoneInfo timeZoneCN=null;
                 try
                 {
                     // If this zone cannot be found, the variable stays null, the conversion below
                     // throws and is caught, and the stored time is shown unchanged.
-                    timeZoneDE = TimeZoneInfo.FindSystemTimeZoneById("China Standard Time");
+                    timeZoneCN = TimeZoneInfo.FindSystemTimeZoneById("China Standard Time");
                 }catch(Exception){}
 
                 this.listView1.Items.Clear();
@@ -241,7 +241,7 @@ namespace DataTransfer.myControl
                         {
                             // The stored time is read as wall-clock time in the named zone and
                             // shown in this machine's local time.
-                            LogTime = TimeZoneInfo.ConvertTimeToUtc(dvdata.LogTime, timeZoneDE).ToLocalTime();
+                            LogTime = TimeZoneInfo.ConvertTimeToUtc(dvdata.LogTime, timeZoneCN).ToLocalTime();
                         }catch(Exception){}
                         item.SubItems.Add(scalename);
                         // An out-of-range result replaces the temperature cell with LLL or HHH.
