@@ -374,17 +374,17 @@ namespace DataTransfer.myControl
             ListViewItem selitem = listView1.GetItemAt(e.X, e.Y);
             if (selitem == null || selitem.Tag == null) return;
             user_saveddata selitemdata = (user_saveddata)selitem.Tag;
-            int xx = 0;
+            int x = 0;
             for (int n = 0; n < listView1.Columns.Count; n++)
             {
-                if (n == 9 && e.X >= xx && e.X<= (xx + listView1.Columns[n].Width))
+                if (n == 9 && e.X >= x && e.X<= (x + listView1.Columns[n].Width))
                 {
                     if (System.Windows.Forms.MessageBox.Show(Properties.Resources.Warnning_DeleteData, "Warnning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
                         Constant.interfaceService.deleteUserDeviceDataAsync(selitemdata.ID,selitem);
                     }
                 }
-                xx += listView1.Columns[n].Width;
+                x += listView1.Columns[n].Width;
 
             }
         }
