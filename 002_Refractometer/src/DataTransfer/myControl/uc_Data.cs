@@ -326,9 +326,7 @@ namespace DataTransfer.myControl
                     item.SubItems.Add(n.ToString());
                     item.SubItems.Add(dvdata.DeviceID);
                     item.SubItems.Add(dvdata.RecordName);
-                    string scalename="";
-                    scalename = dvdata.ScaleName;
-                    item.SubItems.Add(scalename);
+                    item.SubItems.Add(dvdata.ScaleName);
                     if(bUseSheshidu)
                         item.SubItems.Add(dvdata.Temperature.ToString("f1") + "℃");
                     else
