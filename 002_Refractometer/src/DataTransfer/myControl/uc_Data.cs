@@ -398,9 +398,9 @@ namespace DataTransfer.myControl
                 ListViewItem selitem = (ListViewItem)e.UserState;
                 listView1.Items.Remove(selitem);
                 int n = 1;
-                foreach (object obj in listView1.Items)
+                foreach (ListViewItem item in listView1.Items)
                 {
-                    ((ListViewItem)obj).SubItems[1].Text = (n).ToString();
+                    item.SubItems[1].Text = n.ToString();
                     n++;
                 }
             }
