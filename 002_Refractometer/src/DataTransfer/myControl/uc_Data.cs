@@ -287,7 +287,7 @@ namespace DataTransfer.myControl
 
                 // This turns on sub-item images, then puts image index 1 of imageList1 into
                 // sub-item 9 of every row. That is the column the mouse handler treats as delete.
-                WinApi.SendMessage(listView1.Handle, WinApi.LVM_SETEXTENDEDLISTVIEWSTYLE, WinApi.LVS_EX_SUBITEMIMAGES, 0x00000002);
+                WinApi.SendMessage(listView1.Handle, WinApi.LVM_SETEXTENDEDLISTVIEWSTYLE, WinApi.LVS_EX_SUBITEMIMAGES, WinApi.LVS_EX_SUBITEMIMAGES);
                 foreach (ListViewItem itemConnect in listView1.Items)
                 {
                     WinApi.LV_ITEM lvItem = new WinApi.LV_ITEM
@@ -342,7 +342,7 @@ namespace DataTransfer.myControl
                     item.Tag = dvdata;
                 }
 
-                WinApi.SendMessage(listView1.Handle, WinApi.LVM_SETEXTENDEDLISTVIEWSTYLE, WinApi.LVS_EX_SUBITEMIMAGES, 0x00000002);
+                WinApi.SendMessage(listView1.Handle, WinApi.LVM_SETEXTENDEDLISTVIEWSTYLE, WinApi.LVS_EX_SUBITEMIMAGES, WinApi.LVS_EX_SUBITEMIMAGES);
                 foreach (ListViewItem itemConnect in listView1.Items)
                 {
                     WinApi.LV_ITEM lvItem = new WinApi.LV_ITEM
