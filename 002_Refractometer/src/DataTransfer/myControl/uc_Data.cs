@@ -292,7 +292,7 @@ namespace DataTransfer.myControl
                 {
                     WinApi.LV_ITEM lvItem = new WinApi.LV_ITEM
                     {
-                        mask = (uint)0x2,
+                        mask = 0x2,
                         iItem = itemConnect.Index,
                         iImage = 0x1,
                         iSubItem = 9,
@@ -347,7 +347,7 @@ namespace DataTransfer.myControl
                 {
                     WinApi.LV_ITEM lvItem = new WinApi.LV_ITEM
                     {
-                        mask = (uint)0x2,
+                        mask = 0x2,
                         iItem = itemConnect.Index,
                         iImage = 0x1,
                         iSubItem = 9,
