@@ -151,7 +151,7 @@ namespace DataTransfer.myControl
         /// </summary>
         private void LoadData()
         {
-            double t1=999, t2=999;
+            double t1, t2;
             string recordname = tx_RecordName.Text.Trim();
             if (recordname.CompareTo("--All--") == 0)
                 recordname = "";
