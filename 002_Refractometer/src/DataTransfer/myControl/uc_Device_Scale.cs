@@ -599,13 +599,13 @@ namespace DataTransfer.myControl
                 // name glyphs), and the final readback adds one. With 3 scales that is 3×2 written
                 // + 7×2 blanked + 1 = 21, so the bar reaches Maximum only when the whole sequence
                 // succeeds.
-                pb_Saveall.Maximum = 10 * 2 + 1;
+                pb_Saveall.Maximum = MAXScaleCount * 2 + 1;
             }
             else
             {
                 // Otherwise each slot is one step and the readback is one. With 3 scales that is 3
                 // + 7 + 1 = 11.
-                pb_Saveall.Maximum = 10 + 1;
+                pb_Saveall.Maximum = MAXScaleCount + 1;
             }
 
             pb_Saveall.Value = 0;
