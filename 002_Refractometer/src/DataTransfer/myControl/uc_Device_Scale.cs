@@ -294,8 +294,8 @@ namespace DataTransfer.myControl
         /// </summary>
         public void showScaleInfo()
         {
-            // 2 is LVS_EX_SUBITEMIMAGES; without it the list view ignores images on subitems.
-            WinApi.SendMessage(listView1.Handle, WinApi.LVM_SETEXTENDEDLISTVIEWSTYLE, 2, 2);
+            // Without LVS_EX_SUBITEMIMAGES the list view ignores images on subitems.
+            WinApi.SendMessage(listView1.Handle, WinApi.LVM_SETEXTENDEDLISTVIEWSTYLE, WinApi.LVS_EX_SUBITEMIMAGES, WinApi.LVS_EX_SUBITEMIMAGES);
             foreach (ListViewItem item in listView1.Items)
             {
                 WinApi.LV_ITEM lvi;
