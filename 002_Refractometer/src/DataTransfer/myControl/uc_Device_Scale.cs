@@ -411,9 +411,9 @@ namespace DataTransfer.myControl
 
             // Rejects a scale already present under either its English or Chinese name, because
             // 刻线名称 holds whichever one the device mode uses. Placeholder rows are ignored.
-            foreach (object obj in listView1.Items)
+            foreach (ListViewItem row in listView1.Items)
             {
-                ScaleInfo tempScale = (ScaleInfo)((ListViewItem)obj).Tag;
+                ScaleInfo tempScale = (ScaleInfo)row.Tag;
                 if (tempScale.position >= 0)
                 {
                     if (tempScale.刻线名称.CompareTo(scale.ScaleName) == 0)
@@ -425,9 +425,9 @@ namespace DataTransfer.myControl
 
             // Only real scales count toward the 10-slot limit; placeholders do not.
             int iCheckCount = 0;
-            foreach (object obj in listView1.Items)
+            foreach (ListViewItem row in listView1.Items)
             {
-                ScaleInfo tempScale = (ScaleInfo)((ListViewItem)obj).Tag;
+                ScaleInfo tempScale = (ScaleInfo)row.Tag;
                 if (tempScale.position >= 0)
                 {
                     iCheckCount++;
@@ -942,9 +942,9 @@ namespace DataTransfer.myControl
             // Stores the scale ids in row order as a comma-separated list;
             // cb_Category_SelectedIndexChanged splits them back in that order.
             string ids = "";
-            foreach (object obj in listView1.Items)
+            foreach (ListViewItem row in listView1.Items)
             {
-                ScaleInfo tempScale = (ScaleInfo)((ListViewItem)obj).Tag;
+                ScaleInfo tempScale = (ScaleInfo)row.Tag;
                 if (ids.Length == 0)
                 {
                     ids = tempScale.scaleId.ToString();
