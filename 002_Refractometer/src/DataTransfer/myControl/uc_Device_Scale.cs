@@ -44,9 +44,9 @@ namespace DataTransfer.myControl
 
         private void uc_Device_Scale_Load(object sender, EventArgs e)
         {
-            ToolTip ShowCheckBoxOnToolTip = new ToolTip();
-            ShowCheckBoxOnToolTip.ShowAlways = true;
-            ShowCheckBoxOnToolTip.SetToolTip(bt_AddScale, Properties.Resources.info_AddScale);
+            ToolTip addScaleToolTip = new ToolTip();
+            addScaleToolTip.ShowAlways = true;
+            addScaleToolTip.SetToolTip(bt_AddScale, Properties.Resources.info_AddScale);
 
             cb_ScaleList.Items.Clear();
 
