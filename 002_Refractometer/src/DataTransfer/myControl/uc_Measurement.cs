@@ -805,11 +805,9 @@ namespace DataTransfer.myControl
         {
             try
             {
-                Label lb1 = lb_Scalename1;
-                Label lb2 = lb_Scalename2;
                 // Every label loses its highlight and the clicked one gets it, even when it has no
                 // Tag. Only tagged labels become curScale.
-                lb_Scalename4.BackColor = lb_Scalename3.BackColor = lb2.BackColor = lb1.BackColor = Color.Transparent;
+                lb_Scalename4.BackColor = lb_Scalename3.BackColor = lb_Scalename2.BackColor = lb_Scalename1.BackColor = Color.Transparent;
                 Label lb = (Label)sender;
                 lb.BackColor = Constant.lightRed;
                 if (lb.Tag != null)
