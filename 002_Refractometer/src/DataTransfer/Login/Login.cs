@@ -344,38 +344,38 @@ namespace DataTransfer.Login
 
         private void cb_Lang_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string text = "en-US";
+            string cultureName = "en-US";
             switch (this.cb_Lang.SelectedIndex)
             {
                 case 0:
-                    text = "en-US";
+                    cultureName = "en-US";
                     break;
                 case 1:
-                    text = "zh-CN";
+                    cultureName = "zh-CN";
                     break;
                 case 2:
-                    text = "de-DE";
+                    cultureName = "de-DE";
                     break;
                 case 3:
-                    text = "fr-FR";
+                    cultureName = "fr-FR";
                     break;
                 case 4:
-                    text = "it-IT";
+                    cultureName = "it-IT";
                     break;
                 case 5:
-                    text = "es-ES";
+                    cultureName = "es-ES";
                     break;
                 case 6:
-                    text = "nl-NL";
+                    cultureName = "nl-NL";
                     break;
             }
-            if (!text.Equals(sys_Parameter.Language))
+            if (!cultureName.Equals(sys_Parameter.Language))
             {
-                sys_Parameter.Language = text;
+                sys_Parameter.Language = cultureName;
             }
-            if (!text.Equals(Constant.CultureName))
+            if (!cultureName.Equals(Constant.CultureName))
             {
-                Constant.CultureName = text;
+                Constant.CultureName = cultureName;
                 CultureInfo cultureInfo = new CultureInfo(Constant.CultureName);
                 Thread.CurrentThread.CurrentCulture = cultureInfo;
                 Resources.Culture = cultureInfo;
