@@ -858,10 +858,10 @@ namespace DataTransfer.myControl
                     // The axis floor is the lowest in-range value minus a tenth of the spread,
                     // clamped at 0 and rounded to two decimals: values 20..40 give 18. With one
                     // value or none in range the spread is not positive, and the axis starts at 0.
-                    double ms = max - min;
-                    if (ms > 0)
+                    double spread = max - min;
+                    if (spread > 0)
                     {
-                        min -= ms/10;
+                        min -= spread/10;
                         if(min < 0)
                         {
                             min = 0;
