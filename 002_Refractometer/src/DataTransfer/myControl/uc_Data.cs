@@ -151,7 +151,7 @@ namespace DataTransfer.myControl
         /// </summary>
         private void LoadData()
         {
-            double t1=999, t2=999;
+            double t1, t2;
             string recordname = tx_RecordName.Text.Trim();
             if (recordname.CompareTo("--All--") == 0)
                 recordname = "";
@@ -193,12 +193,12 @@ namespace DataTransfer.myControl
         {
             try
             {
-                TimeZoneInfo timeZoneDE=null;
+                TimeZoneInfo timeZoneCN=null;
                 try
                 {
                     // If this zone cannot be found, the variable stays null, the conversion below
                     // throws and is caught, and the stored time is shown unchanged.
-                    timeZoneDE = TimeZoneInfo.FindSystemTimeZoneById("China Standard Time");
+                    timeZoneCN = TimeZoneInfo.FindSystemTimeZoneById("China Standard Time");
                 }catch(Exception){}
 
                 this.listView1.Items.Clear();
@@ -241,7 +241,7 @@ namespace DataTransfer.myControl
                         {
                             // The stored time is read as wall-clock time in the named zone and
                             // shown in this machine's local time.
-                            LogTime = TimeZoneInfo.ConvertTimeToUtc(dvdata.LogTime, timeZoneDE).ToLocalTime();
+                            LogTime = TimeZoneInfo.ConvertTimeToUtc(dvdata.LogTime, timeZoneCN).ToLocalTime();
                         }catch(Exception){}
                         item.SubItems.Add(scalename);
                         // An out-of-range result replaces the temperature cell with LLL or HHH.
@@ -287,12 +287,12 @@ namespace DataTransfer.myControl
 
                 // This turns on sub-item images, then puts image index 1 of imageList1 into
                 // sub-item 9 of every row. That is the column the mouse handler treats as delete.
-                WinApi.SendMessage(listView1.Handle, WinApi.LVM_SETEXTENDEDLISTVIEWSTYLE, WinApi.LVS_EX_SUBITEMIMAGES, 0x00000002);
+                WinApi.SendMessage(listView1.Handle, WinApi.LVM_SETEXTENDEDLISTVIEWSTYLE, WinApi.LVS_EX_SUBITEMIMAGES, WinApi.LVS_EX_SUBITEMIMAGES);
                 foreach (ListViewItem itemConnect in listView1.Items)
                 {
                     WinApi.LV_ITEM lvItem = new WinApi.LV_ITEM
                     {
-                        mask = (uint)0x2,
+                        mask = 0x2,
                         iItem = itemConnect.Index,
                         iImage = 0x1,
                         iSubItem = 9,
@@ -316,12 +316,6 @@ namespace DataTransfer.myControl
         {
             try
             {
-                TimeZoneInfo timeZoneDE=null;
-                try
-                {
-                    timeZoneDE = TimeZoneInfo.FindSystemTimeZoneById("China Standard Time");
-                }catch(Exception){}
-
                 this.listView1.Items.Clear();
                 
                 int n = 0;
@@ -332,9 +326,7 @@ namespace DataTransfer.myControl
                     item.SubItems.Add(n.ToString());
                     item.SubItems.Add(dvdata.DeviceID);
                     item.SubItems.Add(dvdata.RecordName);
-                    string scalename="";
-                    scalename = dvdata.ScaleName;
-                    item.SubItems.Add(scalename);
+                    item.SubItems.Add(dvdata.ScaleName);
                     if(bUseSheshidu)
                         item.SubItems.Add(dvdata.Temperature.ToString("f1") + "℃");
                     else
@@ -350,12 +342,12 @@ namespace DataTransfer.myControl
                     item.Tag = dvdata;
                 }
 
-                WinApi.SendMessage(listView1.Handle, WinApi.LVM_SETEXTENDEDLISTVIEWSTYLE, WinApi.LVS_EX_SUBITEMIMAGES, 0x00000002);
+                WinApi.SendMessage(listView1.Handle, WinApi.LVM_SETEXTENDEDLISTVIEWSTYLE, WinApi.LVS_EX_SUBITEMIMAGES, WinApi.LVS_EX_SUBITEMIMAGES);
                 foreach (ListViewItem itemConnect in listView1.Items)
                 {
                     WinApi.LV_ITEM lvItem = new WinApi.LV_ITEM
                     {
-                        mask = (uint)0x2,
+                        mask = 0x2,
                         iItem = itemConnect.Index,
                         iImage = 0x1,
                         iSubItem = 9,
@@ -380,17 +372,17 @@ namespace DataTransfer.myControl
             ListViewItem selitem = listView1.GetItemAt(e.X, e.Y);
             if (selitem == null || selitem.Tag == null) return;
             user_saveddata selitemdata = (user_saveddata)selitem.Tag;
-            int xx = 0;
+            int x = 0;
             for (int n = 0; n < listView1.Columns.Count; n++)
             {
-                if (n == 9 && e.X >= xx && e.X<= (xx + listView1.Columns[n].Width))
+                if (n == 9 && e.X >= x && e.X<= (x + listView1.Columns[n].Width))
                 {
                     if (System.Windows.Forms.MessageBox.Show(Properties.Resources.Warnning_DeleteData, "Warnning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
                         Constant.interfaceService.deleteUserDeviceDataAsync(selitemdata.ID,selitem);
                     }
                 }
-                xx += listView1.Columns[n].Width;
+                x += listView1.Columns[n].Width;
 
             }
         }
@@ -406,9 +398,9 @@ namespace DataTransfer.myControl
                 ListViewItem selitem = (ListViewItem)e.UserState;
                 listView1.Items.Remove(selitem);
                 int n = 1;
-                foreach (object obj in listView1.Items)
+                foreach (ListViewItem item in listView1.Items)
                 {
-                    ((ListViewItem)obj).SubItems[1].Text = (n).ToString();
+                    item.SubItems[1].Text = n.ToString();
                     n++;
                 }
             }

@@ -44,9 +44,9 @@ namespace DataTransfer.myControl
 
         private void uc_Device_Scale_Load(object sender, EventArgs e)
         {
-            ToolTip ShowCheckBoxOnToolTip = new ToolTip();
-            ShowCheckBoxOnToolTip.ShowAlways = true;
-            ShowCheckBoxOnToolTip.SetToolTip(bt_AddScale, Properties.Resources.info_AddScale);
+            ToolTip addScaleToolTip = new ToolTip();
+            addScaleToolTip.ShowAlways = true;
+            addScaleToolTip.SetToolTip(bt_AddScale, Properties.Resources.info_AddScale);
 
             cb_ScaleList.Items.Clear();
 
@@ -294,8 +294,8 @@ namespace DataTransfer.myControl
         /// </summary>
         public void showScaleInfo()
         {
-            // 2 is LVS_EX_SUBITEMIMAGES; without it the list view ignores images on subitems.
-            WinApi.SendMessage(listView1.Handle, WinApi.LVM_SETEXTENDEDLISTVIEWSTYLE, 2, 2);
+            // Without LVS_EX_SUBITEMIMAGES the list view ignores images on subitems.
+            WinApi.SendMessage(listView1.Handle, WinApi.LVM_SETEXTENDEDLISTVIEWSTYLE, WinApi.LVS_EX_SUBITEMIMAGES, WinApi.LVS_EX_SUBITEMIMAGES);
             foreach (ListViewItem item in listView1.Items)
             {
                 WinApi.LV_ITEM lvi;
@@ -411,9 +411,9 @@ namespace DataTransfer.myControl
 
             // Rejects a scale already present under either its English or Chinese name, because
             // 刻线名称 holds whichever one the device mode uses. Placeholder rows are ignored.
-            foreach (object obj in listView1.Items)
+            foreach (ListViewItem row in listView1.Items)
             {
-                ScaleInfo tempScale = (ScaleInfo)((ListViewItem)obj).Tag;
+                ScaleInfo tempScale = (ScaleInfo)row.Tag;
                 if (tempScale.position >= 0)
                 {
                     if (tempScale.刻线名称.CompareTo(scale.ScaleName) == 0)
@@ -425,9 +425,9 @@ namespace DataTransfer.myControl
 
             // Only real scales count toward the 10-slot limit; placeholders do not.
             int iCheckCount = 0;
-            foreach (object obj in listView1.Items)
+            foreach (ListViewItem row in listView1.Items)
             {
-                ScaleInfo tempScale = (ScaleInfo)((ListViewItem)obj).Tag;
+                ScaleInfo tempScale = (ScaleInfo)row.Tag;
                 if (tempScale.position >= 0)
                 {
                     iCheckCount++;
@@ -599,13 +599,13 @@ namespace DataTransfer.myControl
                 // name glyphs), and the final readback adds one. With 3 scales that is 3×2 written
                 // + 7×2 blanked + 1 = 21, so the bar reaches Maximum only when the whole sequence
                 // succeeds.
-                pb_Saveall.Maximum = 10 * 2 + 1;
+                pb_Saveall.Maximum = MAXScaleCount * 2 + 1;
             }
             else
             {
                 // Otherwise each slot is one step and the readback is one. With 3 scales that is 3
                 // + 7 + 1 = 11.
-                pb_Saveall.Maximum = 10 + 1;
+                pb_Saveall.Maximum = MAXScaleCount + 1;
             }
 
             pb_Saveall.Value = 0;
@@ -942,9 +942,9 @@ namespace DataTransfer.myControl
             // Stores the scale ids in row order as a comma-separated list;
             // cb_Category_SelectedIndexChanged splits them back in that order.
             string ids = "";
-            foreach (object obj in listView1.Items)
+            foreach (ListViewItem row in listView1.Items)
             {
-                ScaleInfo tempScale = (ScaleInfo)((ListViewItem)obj).Tag;
+                ScaleInfo tempScale = (ScaleInfo)row.Tag;
                 if (ids.Length == 0)
                 {
                     ids = tempScale.scaleId.ToString();

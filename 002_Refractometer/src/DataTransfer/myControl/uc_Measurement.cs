@@ -805,11 +805,9 @@ namespace DataTransfer.myControl
         {
             try
             {
-                Label lb1 = lb_Scalename1;
-                Label lb2 = lb_Scalename2;
                 // Every label loses its highlight and the clicked one gets it, even when it has no
                 // Tag. Only tagged labels become curScale.
-                lb_Scalename4.BackColor = lb_Scalename3.BackColor = lb2.BackColor = lb1.BackColor = Color.Transparent;
+                lb_Scalename4.BackColor = lb_Scalename3.BackColor = lb_Scalename2.BackColor = lb_Scalename1.BackColor = Color.Transparent;
                 Label lb = (Label)sender;
                 lb.BackColor = Constant.lightRed;
                 if (lb.Tag != null)
@@ -860,10 +858,10 @@ namespace DataTransfer.myControl
                     // The axis floor is the lowest in-range value minus a tenth of the spread,
                     // clamped at 0 and rounded to two decimals: values 20..40 give 18. With one
                     // value or none in range the spread is not positive, and the axis starts at 0.
-                    double ms = max - min;
-                    if (ms > 0)
+                    double spread = max - min;
+                    if (spread > 0)
                     {
-                        min -= ms/10;
+                        min -= spread/10;
                         if(min < 0)
                         {
                             min = 0;
