@@ -389,7 +389,7 @@ namespace Refractometer
 
             var lang = GlobalSettings.ApplySetting.Language;
             var langStr = lang.ToString();
-            var flag = false;
+            var isNewLanguage = false;
             // Both check items share this handler, so the clicked item's Caption picks the
             // language. The strings must match the designer captions exactly, or the click is
             // ignored.
@@ -398,20 +398,20 @@ namespace Refractometer
                 case "简体中文":
                     if (langStr != "zh_CN")
                     {
-                        flag = true;
+                        isNewLanguage = true;
                     }
                     else
                     {
                         // Picking the language already in use would untick its item; setting
                         // Checked back keeps one item ticked, and the nested event returns early
-                        // because flag stays false.
+                        // because isNewLanguage stays false.
                         barButton_Chinese.Checked = true;
                     }
                     break;
                 case "English":
                     if (langStr != "en_US")
                     {
-                        flag = true;
+                        isNewLanguage = true;
                     }
                     else
                     {
@@ -419,7 +419,7 @@ namespace Refractometer
                     }
                     break;
             }
-            if (flag)
+            if (isNewLanguage)
             {
                 //切换语言将重启软件，是否确认切换？
                 if (XtraMessageBox.Show(MultiLanguage.ToMultiLanguage("切换语言将重启软件，是否确认切换?"), MultiLanguage.ToMultiLanguage("确认"), MessageBoxButtons.OKCancel) == DialogResult.OK)
@@ -428,15 +428,15 @@ namespace Refractometer
                     // Both items are cleared first so that only the chosen one ends up checked.
                     barButton_Chinese.Checked = false;
                     barButton_English.Checked = false;
-                    var xss = GlobalSettings.ApplySetting;
+                    var setting = GlobalSettings.ApplySetting;
                     switch (e.Item.Caption)
                     {
                         case "简体中文":
-                            xss.Language = EnumLanguage.zh_CN;
+                            setting.Language = EnumLanguage.zh_CN;
                             barButton_Chinese.Checked = true;
                             break;
                         case "English":
-                            xss.Language = EnumLanguage.en_US;
+                            setting.Language = EnumLanguage.en_US;
                             barButton_English.Checked = true;
                             break;
 
@@ -444,7 +444,7 @@ namespace Refractometer
                     // The settings object is assigned back so the new language is stored before
                     // the restart; only the restarted instance reads it and loads the other
                     // language.
-                    GlobalSettings.ApplySetting = xss;
+                    GlobalSettings.ApplySetting = setting;
                     eventCancel = false;
                     ApplicationHelper.RestartApplication();
                 }
