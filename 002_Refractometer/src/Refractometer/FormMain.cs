@@ -140,8 +140,8 @@ namespace Refractometer
                 }
                 ShowLoading(this, MultiLanguage.ToMultiLanguage("读取中..."), 0, true);
                 MeasureParaMain measureParaMain = new MeasureParaMain();
-                (bool flag, MeasureParaMain measureParaMainReturn) = await GlobalClass.RefractometerInstance.Refractometer.SendMeasureMain(0);
-                if (flag)
+                (bool isSuccess, MeasureParaMain measureParaMainReturn) = await GlobalClass.RefractometerInstance.Refractometer.SendMeasureMain(0);
+                if (isSuccess)
                 {
                     measureParaMain = measureParaMainReturn;
                 }
@@ -385,8 +385,8 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
 
                     MeasureParaMain measureParaMain = new MeasureParaMain();
 
-                    (bool flag, MeasureParaMain measureParaMainReturn) = await GlobalClass.RefractometerInstance.Refractometer.SendMeasureMain(0);
-                    if (flag)
+                    (bool isSuccess, MeasureParaMain measureParaMainReturn) = await GlobalClass.RefractometerInstance.Refractometer.SendMeasureMain(0);
+                    if (isSuccess)
                     {
                         measureParaMain = measureParaMainReturn;
                     }
