@@ -25,7 +25,6 @@ namespace Refractometer
         #region 变量
         private readonly SerialPortWmiHelper wmiHelper = new SerialPortWmiHelper();
 
-        private int MeasureNum;
         /// <summary>
         ///  测量中
         /// </summary>
@@ -187,8 +186,7 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
             {
                 return;
             }
-            object row1 = gridView1.GetFocusedRow();
-            TestData data = row1 as TestData;
+            TestData data = gridView1.GetFocusedRow() as TestData;
             if (data != null)
             {
                 // Every row sharing the focused Id is removed, so if two rows hold the same Id,
@@ -229,7 +227,6 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
         {
             string[] strYeMas = txtYeMa.Text.Split('/');
             int nowYema = int.Parse(strYeMas[0]);
-            int allYeMa = int.Parse(strYeMas[1]);
             // The total is recalculated only when there are more than 20 rows. With 20 or fewer
             // rows the whole list is bound and the label is left as it stands.
             if (list_TestData.Count > 20)
@@ -289,7 +286,6 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
                 return;
             }
             string[] strYeMas = txtYeMa.Text.Split('/');
-            int nowYeMa = int.Parse(strYeMas[0]);
             int allYeMa = int.Parse(strYeMas[1]);
             if (skipYeMa > 0 && skipYeMa <= allYeMa)
             {
@@ -313,11 +309,10 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
                 return;
             }
 
-            string raws = tb_measureNum.Text;
             int cishu;
             // An empty count, or one too large for an int, means running until stopped. 999999 is
             // written back into the box so the user can see the effective value.
-            if (int.TryParse(raws.Trim(), out var count))
+            if (int.TryParse(tb_measureNum.Text.Trim(), out var count))
             {
                 // Text_KeyPress lets only digits and control keys through typing.
                 cishu = count;
