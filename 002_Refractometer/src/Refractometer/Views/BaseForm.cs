@@ -238,11 +238,11 @@ namespace Refractometer.Views
                                 }
                                 else if (link is BarEditItem)
                                 {
-                                    BarEditItem barButton = (BarEditItem)link;
-                                    Item item = items.Find(i => i.Key == barButton.Name);
+                                    BarEditItem barEdit = (BarEditItem)link;
+                                    Item item = items.Find(i => i.Key == barEdit.Name);
                                     if (item != null)
                                     {
-                                        barButton.Caption = item.Value;
+                                        barEdit.Caption = item.Value;
                                     }
 
                                 }
