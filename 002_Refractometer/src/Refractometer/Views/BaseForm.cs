@@ -152,14 +152,14 @@ namespace Refractometer.Views
             // designed into the forms.
             if (GlobalLanguage.LanguageLibrary?.Forms?.Count > 0 && (GlobalLanguage.Language != MultiLanguageType.zh_cn || isMust))
             {
-                FormItem formItem = GlobalLanguage.LanguageLibrary.Forms.Find(i => i.Key == ((Form)form).Name);
+                FormItem formItem = GlobalLanguage.LanguageLibrary.Forms.Find(i => i.Key == form.Name);
                 if (formItem != null)
                 {
                     if (!string.IsNullOrEmpty(formItem.Value))
                     {
-                        ((Form)form).Text = formItem.Value;
+                        form.Text = formItem.Value;
                     }
-                    LoadLanguage(((Form)form).Controls, formItem.Controls);
+                    LoadLanguage(form.Controls, formItem.Controls);
                 }
             }
         }
@@ -423,7 +423,7 @@ namespace Refractometer.Views
                                 break;
                             }
                         case DevExpress.XtraLayout.LayoutControl layoutControl:
-                            foreach (BaseLayoutItem item in ((DevExpress.XtraLayout.LayoutControl)control).Root.Items.Cast<BaseLayoutItem>())
+                            foreach (BaseLayoutItem item in layoutControl.Root.Items.Cast<BaseLayoutItem>())
                             {
                                 RecursiveProcessLayoutItems(item, items);
                             }
