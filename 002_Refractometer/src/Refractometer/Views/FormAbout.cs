@@ -37,7 +37,7 @@ namespace Refractometer.Views
             this.lb_name.Text = GlobalSettings.ApplyInfo.ApplyName;
             this.lb_Version.Text = GlobalSettings.ApplyInfo.VersionInfo;
             this.txtDescribe.Text = MultiLanguage.ToMultiLanguage("jalronor是颜色检测领域的国内领军企业，主要从事颜色检测设备的研发、生产和销售，产品包括精密色差仪、分光测色仪、光泽度仪、雾度计、油漆油墨配色软件。在国内外印刷、涂料、汽配、金属、家电等行业和科研机构得到广泛应用。");
-            this.labCopyright.Text = string.Format("Copyright © {0} {1}", (object)DateTime.Now.Year, (object)MultiLanguage.ToMultiLanguage("jalronor 版权所有"));
+            this.labCopyright.Text = string.Format("Copyright © {0} {1}", DateTime.Now.Year, MultiLanguage.ToMultiLanguage("jalronor 版权所有"));
         }
 
         protected override void Dispose(bool disposing)
