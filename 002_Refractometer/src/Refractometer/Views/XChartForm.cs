@@ -41,8 +41,6 @@ namespace Refractometer.Views
 
                 DataChart InternalDataChart = new DataChart();
 
-                System.Drawing.ColorConverter cc = new System.Drawing.ColorConverter();
-
                 // Combo items run "1" to "5", so index 0 gives degree 1. With no selection the
                 // index is -1, which gives degree 0.
                 int dimension = this.cbb_FitFormulateDimensionEx.SelectedIndex + 1;
