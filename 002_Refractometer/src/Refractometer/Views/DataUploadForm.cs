@@ -28,17 +28,17 @@ namespace Refractometer.Views
         private Action<string> ShowMessageAction { get; set; }
 
         /// <summary>
-        /// Despite the name, this returns true when input is missing: either the temperature is
-        /// empty or neither pass nor fail is chosen. A true result blocks the upload.
+        /// Returns true when input is missing: either the temperature is empty or neither pass nor
+        /// fail is chosen. A true result blocks the upload.
         /// </summary>
-        public bool CheckParamValid()
+        public bool IsParamMissing()
         {
             return string.IsNullOrEmpty(this.tb_Temperature.Text) || (!this.rb_Pass.Checked && !this.rb_NotPass.Checked);
         }
 
         private void btn_UploadDingbiaoData_Click(object sender, EventArgs e)
         {
-            if (CheckParamValid())
+            if (IsParamMissing())
             {
                 ShowMessageAction(Globalization.MultiLanguage.ToMultiLanguage("请填写数据"));
                 return;
@@ -81,7 +81,7 @@ namespace Refractometer.Views
 
         private async Task UploadAndDownLoad()
         {
-            if (CheckParamValid())
+            if (IsParamMissing())
             {
                 ShowMessageAction(Globalization.MultiLanguage.ToMultiLanguage("请填写数据"));
                 return;
