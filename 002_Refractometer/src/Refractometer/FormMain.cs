@@ -149,8 +149,10 @@ namespace Refractometer
                     ShowMessage(MultiLanguage.ToMultiLanguage("测量失败，未采集到数据"));
                     return;
                 }
+                // One time for the stored row and the grid row, so deleting the grid row finds the stored one.
+                string measureTime = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
                 SQLiteParameter[] Parameters = new SQLiteParameter[] {
-new SQLiteParameter("@time",DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")),
+new SQLiteParameter("@time",measureTime),
 new SQLiteParameter("@template",measureParaMain.Temperature.ToString("F2")),
 new SQLiteParameter("@zheshelv", measureParaMain.RefractiveIndexOrConcentration),
 new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
@@ -160,7 +162,7 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
                 list_TestData.Insert(0, new TestData
                 {
                     Id = BigestId,
-                    MeasureTime = System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"),
+                    MeasureTime = measureTime,
                     RefractiveIndex = measureParaMain.RefractiveIndexOrConcentration.ToString(),
                     Template = measureParaMain.Temperature.ToString("F2"),
                     Concentration = measureParaMain.Concentration.ToString("F4")
@@ -392,8 +394,9 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
                         // still counts toward the total number of runs.
                         continue;
                     }
+                    string measureTime = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
                     SQLiteParameter[] Parameters = new SQLiteParameter[] {
-new SQLiteParameter("@time",DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")),
+new SQLiteParameter("@time",measureTime),
 new SQLiteParameter("@template",measureParaMain.Temperature.ToString("F2")),
 new SQLiteParameter("@zheshelv", measureParaMain.RefractiveIndexOrConcentration),
 new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
@@ -403,7 +406,7 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
                     list_TestData.Insert(0, new TestData
                     {
                         Id = BigestId,
-                        MeasureTime = System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"),
+                        MeasureTime = measureTime,
                         RefractiveIndex = measureParaMain.RefractiveIndexOrConcentration.ToString(),
                         Template = measureParaMain.Temperature.ToString("F2"),
                         Concentration = measureParaMain.Concentration.ToString("F4")
@@ -566,8 +569,9 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
                 // largest Id.
                 BigestId = list_TestData.Max(i => i.Id) + 1;
             }
+            string measureTime = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
             SQLiteParameter[] Parameters = new SQLiteParameter[] {
-            new SQLiteParameter("@time",DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")),
+            new SQLiteParameter("@time",measureTime),
             new SQLiteParameter("@template",measureParaMain.Temperature.ToString("F2")),
             new SQLiteParameter("@zheshelv", measureParaMain.RefractiveIndexOrConcentration),
             new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
@@ -577,7 +581,7 @@ new SQLiteParameter("@nongdu",measureParaMain.Concentration.ToString("F4"))};
             list_TestData.Insert(0, new TestData
             {
                 Id = BigestId,
-                MeasureTime = System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"),
+                MeasureTime = measureTime,
                 RefractiveIndex = measureParaMain.RefractiveIndexOrConcentration.ToString(),
                 Template = measureParaMain.Temperature.ToString("F2"),
                 Concentration = measureParaMain.Concentration.ToString("F4")
